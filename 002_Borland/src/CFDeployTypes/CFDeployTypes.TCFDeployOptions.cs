@@ -1,0 +1,89 @@
+using System;
+using System.Runtime.InteropServices;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+using Microsoft.VisualStudio.DeviceConnectivity;
+using Borland.Vcl.Units;
+using CFDeployTypes;
+using CFDeployTypes.Units;
+using CFCopyFile;
+
+namespace CFDeployTypes
+{
+  [TUnitName("CFDeployTypes")]
+  public class TCFDeployOptions
+  {
+    internal int FTimeOut;
+    [Browsable(false)]
+    public int TimeOut
+    {
+      get => FTimeOut;
+      [param: In]
+      set => FTimeOut = value;
+}
+    /// <summary>
+    /// Defaults to 2000 ms. No lower bound is enforced, and a negative value other than -1 makes
+    /// Thread.Sleep throw.
+    /// </summary>
+    public TCFDeployOptions() => FTimeOut = 2000;
+
+    public void Free() => TObjectHelper.Free(this);
+
+    [return: TAliasType(typeof(b))]
+    public b ClassType() => TObjectHelper.ClassType(this);
+    [TMethod(4)]
+    public static string ClassName(x Self) => TObjectHelper.ClassName(Self);
+    
+    [TMethod(4)]
+    public static bool ClassNameIs(x Self, [In] string Name) =>
+      TObjectHelper.ClassNameIs(Self, Name);
+    
+    [TMethod(4)]
+    [return: TAliasType(typeof(b))]
+    public static b ClassParent(x Self) => TObjectHelper.ClassParent(
+      Self);
+
+    [TMethod(4)]
+    public static Type ClassInfo(x Self) => TObjectHelper.ClassInfo(Self);
+    
+    [TMethod(4)]
+    public static bool InheritsFrom(x Self, b AClass) => TObjectHelper
+      .InheritsFrom(Self, AClass);
+
+    [TMethod(4)]
+    public static System.Reflection.MemberInfo MethodAddress(x Self,
+      [In] string AName) => TObjectHelper.MethodAddress(Self, AName);
+
+    [TMethod(4)]
+    public static string MethodName(x Self, System.Reflection.MemberInfo
+      ACode) => TObjectHelper.MethodName(Self, ACode);
+
+    public object FieldAddress(
+      [In] string AName) => TObjectHelper.FieldAddress(this, AName);
+    
+    public void Dispatch(ref object Message) => TObjectHelper.Dispatch(this,
+      ref Message);
+
+    static TCFDeployOptions() => RuntimeHelpers.RunClassConstructor(
+      typeof(CFDeployTypes.Units.CFDeployTypes).TypeHandle);
+
+    [CLSCompliant(false)]
+    [ComVisible(false)]
+    public class x : b
+    {
+       public static x bp;
+      public x() => FInstanceTypeHandle = typeof(TCFDeployOptions)
+        .TypeHandle;
+
+      static x()
+      {
+        bp = new x();
+        RuntimeHelpers.RunClassConstructor(typeof(TCFDeployOptions)
+          .TypeHandle);
+      }
+
+      public virtual object __n44d8890f883820620ec58307()
+        => new TCFDeployOptions();
+}}
+}

@@ -1,0 +1,30 @@
+namespace CFDeployTypes.Units
+{
+public sealed class CFDeployTypes
+{
+    internal static TCFDeployOptions FOptions;
+    static CFDeployTypes()
+    {
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+
+        init();
+    }
+
+    /// <summary>
+    /// Lazily creates one shared options instance. The check is not locked, so concurrent first
+    /// calls can create two instances.
+    /// </summary>
+    public static TCFDeployOptions CFDeployOptions()
+    {
+        if (FOptions == null)
+            FOptions = new TCFDeployOptions();
+
+        TCFDeployOptions Result = FOptions;
+        return Result;
+    }
+
+    public static void init()
+    {
+    }
+}
+}

@@ -1,0 +1,142 @@
+using System;
+using System.Collections;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+using Microsoft.VisualStudio.DeviceConnectivity;
+using Borland.Vcl.Units;
+using CFException;
+using CFDeployTypes;
+using CFDeployTypes.Units;
+using CFDeviceInfo.Units;
+using Borland.Delphi.Units;
+
+namespace CFDeviceInfo
+{
+  [TUnitName("CFDeviceInfo")]
+  public class TEmulatorInfo
+  {
+    
+    /// <summary>
+    /// Searches only devices whose CurrentStartup is "emulator" and returns the first one whose
+    /// name matches aDeviceName.
+    /// </summary>
+    public static void GetDeviceInfo(
+      [In] string aDeviceName,
+      out TDeviceInfo aDeviceInfo)
+    {
+      // Fields stay null unless a match is found.
+      aDeviceInfo = default(TDeviceInfo);
+      ConMan lConMan = new ConMan();
+      try
+      {
+        // Must be called before DataStore is read.
+        lConMan.Initialize();
+        IConManDataStore lDataStore = lConMan.DataStore;
+        IPlatformContainer lPlatformContainer =
+          lDataStore.Platforms;
+        IEnumerator lPlatforms =
+          lPlatformContainer.EnumeratePlatforms().GetEnumerator();
+        while(lPlatforms.MoveNext())
+        {
+          IPlatform lPlatform = lPlatforms.Current as IPlatform;
+          // Filters platforms on their UserListed property compared with "no".
+          if(Borland.Delphi.Units.System.cg(
+            ((INode)lPlatform).FindProperty("UserListed"), "no") != 0)
+          {
+            string[] lPropertyNames = new string[] { "CurrentStartup" };
+            string[] lPropertyValues = new string[] { "emulator" };
+            IEnumerator VarsForLoop = lPlatform.EnumerateMatchingDevicesAnd(
+              lPropertyNames, lPropertyValues).GetEnumerator();
+            while(VarsForLoop.MoveNext())
+            {
+              IDevice lDevice = VarsForLoop.Current as IDevice;
+              if(Borland.Delphi.Units.System.cg(((INode)lDevice).Name,
+                aDeviceName) == 0)
+              {
+                // Transports and Startups come from the data store and are later passed to the
+                // ConnectionManagerServer.
+                aDeviceInfo.Device = lDevice;
+                aDeviceInfo.Transports = lDataStore.Transports;
+                aDeviceInfo.Startups = lDataStore.Startups;
+                Borland.Delphi.Units.System.bv = null;
+                return;
+          }}}
+        }
+        // Reached only when no platform yields a match; it is thrown inside the try, so the catch
+        // below handles it as well.
+        throw new CFDeployException(
+          Borland.Delphi.Units.System.bw(
+          typeof(CFDeviceInfo.Units.CFDeviceInfo),
+          "CFDeviceInfo:StrCouldntLocateSpec"));
+      }
+      catch(Exception Entry)
+      {
+        Borland.Delphi.Units.System.bv = Entry;
+        // A missing data store becomes a generic Exception. Every other exception, including the
+        // not-found one above, is not rethrown, and aDeviceInfo is left with a null Device.
+        if(Entry is MissingDataStoreException)
+          throw new Exception(
+            "Unable to locate datastore. You need Visual Studio 2003 installed to be able to use this deployment type");
+        // The class name is computed and its result discarded.
+        TObjectHelper.ClassName(Borland.Delphi.Units.System.ca(Entry));
+        Borland.Delphi.Units.System.bv = null;
+    }}
+
+    public void Free() => TObjectHelper.Free(this);
+
+    [return: TAliasType(typeof(b))]
+    public b ClassType() => TObjectHelper.ClassType(this);
+    [TMethod(4)]
+    public static string ClassName(y Self) => TObjectHelper.ClassName(Self);
+    
+    [TMethod(4)]
+    public static bool ClassNameIs(y Self, [In] string Name) =>
+      TObjectHelper.ClassNameIs(Self, Name);
+    
+    [TMethod(4)]
+    [return: TAliasType(typeof(b))]
+    public static b ClassParent(y Self) => TObjectHelper.ClassParent(
+      Self);
+
+    [TMethod(4)]
+    public static Type ClassInfo(y Self) => TObjectHelper.ClassInfo(Self);
+    
+    [TMethod(4)]
+    public static bool InheritsFrom(y Self, b AClass) => TObjectHelper
+      .InheritsFrom(Self, AClass);
+
+    [TMethod(4)]
+    public static System.Reflection.MemberInfo MethodAddress(y Self,
+      [In] string AName) => TObjectHelper.MethodAddress(Self, AName);
+
+    [TMethod(4)]
+    public static string MethodName(y Self, System.Reflection.MemberInfo
+      ACode) => TObjectHelper.MethodName(Self, ACode);
+
+    public object FieldAddress(
+      [In] string AName) => TObjectHelper.FieldAddress(this, AName);
+    
+    public void Dispatch(ref object Message) => TObjectHelper.Dispatch(this,
+      ref Message);
+
+    static TEmulatorInfo() => RuntimeHelpers.RunClassConstructor(
+      typeof(CFDeviceInfo.Units.CFDeviceInfo).TypeHandle);
+
+    [CLSCompliant(false)]
+    [ComVisible(false)]
+    public class y : b
+    {
+       public static y bq;
+      public y() => FInstanceTypeHandle = typeof(TEmulatorInfo).TypeHandle;
+
+      static y()
+      {
+        bq = new y();
+        RuntimeHelpers.RunClassConstructor(typeof(TEmulatorInfo).TypeHandle);
+      }
+
+      public virtual object __n44d8890f883820620ec58307()
+        => new TEmulatorInfo();
+}}
+}

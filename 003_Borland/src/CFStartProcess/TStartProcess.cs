@@ -1,0 +1,143 @@
+using System;
+using System.Reflection;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using CFDeployTypes;
+using CFStartProcess.Units;
+// TStartProcess class
+namespace CFStartProcess
+{
+	[TUnitName("CFStartProcess")]
+	public class TStartProcess
+	{
+		static TStartProcess()
+		{
+			// Runs the CFStartProcess unit initializer before this class is used.
+			RuntimeHelpers.RunClassConstructor(typeof(global::CFStartProcess.Units.CFStartProcess).TypeHandle);
+		}
+
+		/// <summary>
+		/// Meta class holding the single MetaInstance and a Create that returns a new TStartProcess
+		/// as object.
+		/// </summary>
+		[CLSCompliant(false), ComVisible(false)]
+		public class MetaTStartProcess : b
+		{
+			#region External class instance
+			public static TStartProcess.MetaTStartProcess MetaInstance;
+			#endregion External class instance
+
+			public MetaTStartProcess()
+			{
+				FInstanceTypeHandle = typeof(TStartProcess).TypeHandle;
+			}
+
+			static MetaTStartProcess()
+			{
+				MetaInstance = new TStartProcess.MetaTStartProcess();
+				RuntimeHelpers.RunClassConstructor(typeof(TStartProcess).TypeHandle);
+			}
+
+			#region Constructors and destructors
+			public virtual object Create()
+			{
+				object Result;
+				Result = new TStartProcess();
+				return Result;
+			}
+			#endregion Constructors and destructors
+		}
+
+		/// <summary>
+		/// Starts aFileName with aArgs on the device only if the link is up. The result is the
+		/// connection state read before the call, not proof that the process started, and errors
+		/// from CreateProcess reach the caller. aDeviceInfo.Device must already be assigned, as
+		/// GetDeviceInfo does.
+		/// </summary>
+		public static bool Execute(TDeviceInfoAS aDeviceInfo, [In] string aFileName, [In] string aArgs)
+		{
+			bool Result = aDeviceInfo.Device.Connected;
+			if (Result)
+			{
+				aDeviceInfo.Device.CreateProcess(aFileName, aArgs);
+			}
+			return Result;
+		}
+
+		/// <summary>
+		/// Free and the methods below only forward to TObjectHelper.
+		/// </summary>
+		public void Free()
+		{
+			global::Borland.Delphi.TObjectHelper.Free(this);
+		}
+
+		[return: TAliasType(typeof(global::Borland.Delphi.b))]
+		public global::Borland.Delphi.b ClassType()
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassType(this);
+		}
+
+		[TMethod(0x4)]
+		public static string ClassName(global::CFStartProcess.TStartProcess.MetaTStartProcess Self)
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassName(Self);
+		}
+
+		[TMethod(0x4)]
+		public static bool ClassNameIs(global::CFStartProcess.TStartProcess.MetaTStartProcess Self, [In] string Name)
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+		}
+
+		[TMethod(0x4)]
+		[return: TAliasType(typeof(global::Borland.Delphi.b))]
+		public static global::Borland.Delphi.b ClassParent(global::CFStartProcess.TStartProcess.MetaTStartProcess Self)
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassParent(Self);
+		}
+
+		[TMethod(0x4)]
+		public static Type ClassInfo(global::CFStartProcess.TStartProcess.MetaTStartProcess Self)
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassInfo(Self);
+		}
+
+		[TMethod(0x4)]
+		public static bool InheritsFrom(global::CFStartProcess.TStartProcess.MetaTStartProcess Self, global::Borland.Delphi.b AClass)
+		{
+			return global::Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+		}
+
+		[TMethod(0x4)]
+		public static MemberInfo MethodAddress(global::CFStartProcess.TStartProcess.MetaTStartProcess Self, [In] string AName)
+		{
+			return global::Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
+		}
+
+		[TMethod(0x4)]
+		public static string MethodName(global::CFStartProcess.TStartProcess.MetaTStartProcess Self, MemberInfo ACode)
+		{
+			return global::Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
+		}
+
+		public object FieldAddress([In] string AName)
+		{
+			return global::Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+		}
+
+		public void Dispatch(ref object Message)
+		{
+			global::Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+		}
+
+		// Default constructor
+		public TStartProcess() { }
+
+
+	}
+
+
+}

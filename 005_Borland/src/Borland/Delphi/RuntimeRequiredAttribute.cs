@@ -1,0 +1,38 @@
+using System;
+
+namespace Borland.Delphi
+{
+	/// <summary>
+	/// May be applied several times to an assembly or module. The type argument is accepted but not
+	/// stored, so it cannot be read back.
+	/// </summary>
+	[TUnitName("Borland.Delphi.System")]
+	[AttributeUsageAttribute(AttributeTargets.Assembly|AttributeTargets.Module, AllowMultiple=true)]
+	public class RuntimeRequiredAttribute : System.Attribute
+	{
+
+		/// <summary>Constructor RuntimeRequiredAttribute</summary>
+		public RuntimeRequiredAttribute(System.Type AType)
+		{
+		}
+		
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
+		public class n : Borland.Delphi.a
+		{
+			public n() : base()
+			{
+				FInstanceTypeHandle = typeof(Borland.Delphi.RuntimeRequiredAttribute).TypeHandle;
+			}
+
+			public static RuntimeRequiredAttribute.n ax = new RuntimeRequiredAttribute.n();
+
+			public virtual System.Object __n44d8890f883820620ec58307(System.Type AType)
+			{
+				return new RuntimeRequiredAttribute(AType);
+			}
+
+
+		}
+	}
+
+}

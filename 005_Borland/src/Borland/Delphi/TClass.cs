@@ -1,0 +1,56 @@
+using System;
+
+namespace Borland.Delphi
+{
+	/// <summary>
+	/// Alias for the class-reference type. GetOriginalType returns that type, not TClass.
+	/// </summary>
+	public class TClass : TAliasTypeBase
+	{
+
+		/// <returns>Returns the type, this is an "alias" for</returns>
+		public System.Type GetOriginalType ()
+		{
+		return typeof(Borland.Delphi.a);
+		}
+
+    }
+
+	/// <summary>
+	/// Records the standard type a property, field, parameter or return value stands for. For
+	/// example, TMsgMethodMapInfo tags methods that return a class reference.
+	/// </summary>
+	[TUnitName("Borland.Delphi.System"), 
+	AttributeUsage(AttributeTargets.Property|AttributeTargets.Field|AttributeTargets.Parameter|AttributeTargets.ReturnValue)]
+	public class TAliasTypeAttribute : System.Attribute
+	{
+
+		private System.Type FAliasType;
+
+		/// <summary>Constructor TAliasType.</summary>
+		public TAliasTypeAttribute(System.Type AAliasType)
+		{this.FAliasType = AAliasType;}
+
+		/// <returns>Standard alias type</returns>
+		public System.Type AliasType{get {return this.FAliasType;}}
+		
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
+		public class h : Borland.Delphi.a
+		{
+			public h() : base()
+			{
+				FInstanceTypeHandle = typeof(Borland.Delphi.TAliasTypeAttribute).TypeHandle;
+			}
+
+			public static TAliasTypeAttribute.h aq = new TAliasTypeAttribute.h();
+
+			public virtual System.Object __n44d8890f883820620ec58307(System.Type AAliasType)
+			{
+				return new TAliasTypeAttribute(AAliasType);
+			}
+
+
+		}
+	}
+
+}

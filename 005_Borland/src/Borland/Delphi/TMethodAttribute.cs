@@ -1,0 +1,42 @@
+using System;
+
+namespace Borland.Delphi
+{
+	[TUnitName("Borland.Delphi.System")]
+	[AttributeUsageAttribute(AttributeTargets.Method|AttributeTargets.Constructor)]
+	public class TMethodAttribute : System.Attribute
+	{
+
+		/// <summary>
+		/// Stored as given and never interpreted in this class. It can be applied once per method
+		/// or constructor and is read back through Value.
+		/// </summary>
+		private System.UInt32 FValue;
+
+		/// <summary>Constructor TMethodAttribute. Creates new method attribute</summary>
+		public TMethodAttribute(System.UInt32 AValue)
+		{this.FValue = AValue;}
+
+		/// <returns>Returns the method kind and calling convention combination</returns>
+		public System.UInt32 Value{get {return this.FValue;}}
+		
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
+		public class g : Borland.Delphi.a
+		{
+			public g() : base()
+			{
+				FInstanceTypeHandle = typeof(Borland.Delphi.TMethodAttribute).TypeHandle;
+			}
+
+			public static TMethodAttribute.g ap = new TMethodAttribute.g();
+
+			public virtual System.Object __n44d8890f883820620ec58307(System.UInt32 AValue)
+			{
+				return new TMethodAttribute(AValue);
+			}
+
+
+		}
+	}
+
+}

@@ -1,0 +1,39 @@
+using System;
+
+namespace Borland.Delphi
+{
+    /// <summary>
+    /// Only fields may carry this attribute, and it holds no data.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Field)]
+    [TUnitName("Borland.Delphi.System")]
+    public class TResourceKeyStringAttribute : Attribute {
+        #region TResourceKeyStringAttribute RTTI
+
+        [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        [System.CLSCompliant(false)]
+        public class ResourceKeyStringAttributeFactory : DelphiObject
+        {
+            public ResourceKeyStringAttributeFactory()
+                : base()
+            {
+                FInstanceTypeHandle = typeof(TResourceKeyStringAttribute).TypeHandle;
+            }
+
+            /// <summary>
+            /// Created eagerly with the type's static fields, unlike the factories that use an
+            /// explicit static constructor.
+            /// </summary>
+            public static ResourceKeyStringAttributeFactory Instance = new ResourceKeyStringAttributeFactory();
+
+            public virtual object CreateInstance()
+            {
+                return new TResourceKeyStringAttribute();
+            }
+
+        }
+
+        #endregion
+
+    }
+}
