@@ -91,8 +91,8 @@ namespace CFCopyFile
 
     public void Free() => TObjectHelper.Free(this);
 
-    [return: TAliasType(typeof(b))]
-    public b ClassType() => TObjectHelper.ClassType(this);
+    [return: TAliasType(typeof(ClassReference))]
+    public ClassReference ClassType() => TObjectHelper.ClassType(this);
     [TMethod(4)]
     public static string ClassName(w Self) => TObjectHelper.ClassName(Self);
     
@@ -101,15 +101,15 @@ namespace CFCopyFile
       TObjectHelper.ClassNameIs(Self, Name);
 
     [TMethod(4)]
-    [return: TAliasType(typeof(b))]
-    public static b ClassParent(w Self) => TObjectHelper.ClassParent(
+    [return: TAliasType(typeof(ClassReference))]
+    public static ClassReference ClassParent(w Self) => TObjectHelper.ClassParent(
       Self);
 
     [TMethod(4)]
     public static Type ClassInfo(w Self) => TObjectHelper.ClassInfo(Self);
     
     [TMethod(4)]
-    public static bool InheritsFrom(w Self, b AClass) => TObjectHelper
+    public static bool InheritsFrom(w Self, ClassReference AClass) => TObjectHelper
       .InheritsFrom(Self, AClass);
 
     [TMethod(4)]
@@ -131,7 +131,7 @@ namespace CFCopyFile
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class w : b
+    public class w : ClassReference
     {
        public static w bo;
       public w() => FInstanceTypeHandle = typeof(TCopyFile).TypeHandle;

@@ -30,8 +30,8 @@ namespace CFDeployTypes
 
     public void Free() => TObjectHelper.Free(this);
 
-    [return: TAliasType(typeof(b))]
-    public b ClassType() => TObjectHelper.ClassType(this);
+    [return: TAliasType(typeof(ClassReference))]
+    public ClassReference ClassType() => TObjectHelper.ClassType(this);
     [TMethod(4)]
     public static string ClassName(x Self) => TObjectHelper.ClassName(Self);
     
@@ -40,15 +40,15 @@ namespace CFDeployTypes
       TObjectHelper.ClassNameIs(Self, Name);
     
     [TMethod(4)]
-    [return: TAliasType(typeof(b))]
-    public static b ClassParent(x Self) => TObjectHelper.ClassParent(
+    [return: TAliasType(typeof(ClassReference))]
+    public static ClassReference ClassParent(x Self) => TObjectHelper.ClassParent(
       Self);
 
     [TMethod(4)]
     public static Type ClassInfo(x Self) => TObjectHelper.ClassInfo(Self);
     
     [TMethod(4)]
-    public static bool InheritsFrom(x Self, b AClass) => TObjectHelper
+    public static bool InheritsFrom(x Self, ClassReference AClass) => TObjectHelper
       .InheritsFrom(Self, AClass);
 
     [TMethod(4)]
@@ -70,7 +70,7 @@ namespace CFDeployTypes
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class x : b
+    public class x : ClassReference
     {
        public static x bp;
       public x() => FInstanceTypeHandle = typeof(TCFDeployOptions)

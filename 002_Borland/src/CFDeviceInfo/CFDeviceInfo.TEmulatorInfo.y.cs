@@ -85,8 +85,8 @@ namespace CFDeviceInfo
 
     public void Free() => TObjectHelper.Free(this);
 
-    [return: TAliasType(typeof(b))]
-    public b ClassType() => TObjectHelper.ClassType(this);
+    [return: TAliasType(typeof(ClassReference))]
+    public ClassReference ClassType() => TObjectHelper.ClassType(this);
     [TMethod(4)]
     public static string ClassName(y Self) => TObjectHelper.ClassName(Self);
     
@@ -95,15 +95,15 @@ namespace CFDeviceInfo
       TObjectHelper.ClassNameIs(Self, Name);
     
     [TMethod(4)]
-    [return: TAliasType(typeof(b))]
-    public static b ClassParent(y Self) => TObjectHelper.ClassParent(
+    [return: TAliasType(typeof(ClassReference))]
+    public static ClassReference ClassParent(y Self) => TObjectHelper.ClassParent(
       Self);
 
     [TMethod(4)]
     public static Type ClassInfo(y Self) => TObjectHelper.ClassInfo(Self);
     
     [TMethod(4)]
-    public static bool InheritsFrom(y Self, b AClass) => TObjectHelper
+    public static bool InheritsFrom(y Self, ClassReference AClass) => TObjectHelper
       .InheritsFrom(Self, AClass);
 
     [TMethod(4)]
@@ -125,7 +125,7 @@ namespace CFDeviceInfo
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class y : b
+    public class y : ClassReference
     {
        public static y bq;
       public y() => FInstanceTypeHandle = typeof(TEmulatorInfo).TypeHandle;

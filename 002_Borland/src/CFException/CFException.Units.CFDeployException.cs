@@ -46,8 +46,8 @@ namespace CFException {
 					Borland.Delphi.TObjectHelper.Free(this);
 			}
 
-			[return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.b))]
-			public Borland.Delphi.b ClassType()
+			[return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.ClassReference))]
+			public Borland.Delphi.ClassReference ClassType()
 			{
 				return Borland.Delphi.TObjectHelper.ClassType(this);
 			}
@@ -65,8 +65,8 @@ namespace CFException {
 			}
 
 			[TMethod(4)] 
-			[return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.b))]
-			public static Borland.Delphi.b ClassParent(CFException.CFDeployException.ExceptionMetaclass Self)
+			[return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.ClassReference))]
+			public static Borland.Delphi.ClassReference ClassParent(CFException.CFDeployException.ExceptionMetaclass Self)
 			{
 			return Borland.Delphi.TObjectHelper.ClassParent(Self) ;
 			}
@@ -78,7 +78,7 @@ namespace CFException {
 			}
 
 			[TMethod(4)] 
-			public static bool InheritsFrom(CFException.CFDeployException.ExceptionMetaclass Self, Borland.Delphi.b AClass)
+			public static bool InheritsFrom(CFException.CFDeployException.ExceptionMetaclass Self, Borland.Delphi.ClassReference AClass)
 			{
 			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass) ;
 			}
@@ -125,7 +125,7 @@ namespace CFException {
 
 
 			[System.CLSCompliantAttribute(false), System.Runtime.InteropServices.ComVisibleAttribute(false)]
-			public class ExceptionMetaclass : Borland.Delphi.b
+			public class ExceptionMetaclass : Borland.Delphi.ClassReference
 			{
 				public static CFDeployException.ExceptionMetaclass SharedInstance;
 				public ExceptionMetaclass()

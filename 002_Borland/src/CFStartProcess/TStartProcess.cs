@@ -60,8 +60,8 @@ namespace CFStartProcess {
       TObjectHelper.Free(this);
     }
 
-    [return: TAliasType(typeof(b))]
-    public b ClassType() {
+    [return: TAliasType(typeof(global::Borland.Delphi.ClassReference))]
+    public global::Borland.Delphi.ClassReference ClassType() {
       return TObjectHelper.ClassType(this);
     }
 
@@ -76,8 +76,8 @@ namespace CFStartProcess {
     }
 
     [TMethod(TMethodKind.mkClassFunction)]
-    [return: TAliasType(typeof(b))]
-    public static b ClassParent(ClassReference Self) {
+    [return: TAliasType(typeof(global::Borland.Delphi.ClassReference))]
+    public static global::Borland.Delphi.ClassReference ClassParent(ClassReference Self) {
       return TObjectHelper.ClassParent(Self);
     }
 
@@ -87,7 +87,7 @@ namespace CFStartProcess {
     }
 
     [TMethod(TMethodKind.mkClassFunction)]
-    public static bool InheritsFrom(ClassReference Self, b AClass) {
+    public static bool InheritsFrom(ClassReference Self, global::Borland.Delphi.ClassReference AClass) {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
@@ -112,7 +112,7 @@ namespace CFStartProcess {
 
     #region Support declarations
     [ComVisible(false), CLSCompliant(false)]
-    public class ClassReference : b {
+    public class ClassReference : global::Borland.Delphi.ClassReference {
       public static ClassReference Instance;
       public ClassReference() : base() {
         // Each class reference records the type it stands for, so CreateInstance and the class

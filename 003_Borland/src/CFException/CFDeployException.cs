@@ -28,7 +28,7 @@ namespace CFException
 		/// mirror the constructors and return the new exception as object.
 		/// </summary>
 		[CLSCompliant(false), ComVisible(false)]
-		public class MetaCFDeployException : b
+		public class MetaCFDeployException : ClassReference
 		{
 			#region External class instance
 			public static global::CFException.CFDeployException.MetaCFDeployException MetaInstance;
@@ -106,8 +106,8 @@ namespace CFException
 			global::Borland.Delphi.TObjectHelper.Free(this);
 		}
 
-		[return: TAliasType(typeof(global::Borland.Delphi.b))]
-		public global::Borland.Delphi.b ClassType()
+		[return: TAliasType(typeof(global::Borland.Delphi.ClassReference))]
+		public global::Borland.Delphi.ClassReference ClassType()
 		{
 			return global::Borland.Delphi.TObjectHelper.ClassType(this);
 		}
@@ -125,8 +125,8 @@ namespace CFException
 		}
 
 		[TMethod(0x4)]
-		[return: TAliasType(typeof(global::Borland.Delphi.b))]
-		public static global::Borland.Delphi.b ClassParent(global::CFException.CFDeployException.MetaCFDeployException Self)
+		[return: TAliasType(typeof(global::Borland.Delphi.ClassReference))]
+		public static global::Borland.Delphi.ClassReference ClassParent(global::CFException.CFDeployException.MetaCFDeployException Self)
 		{
 			return global::Borland.Delphi.TObjectHelper.ClassParent(Self);
 		}
@@ -138,7 +138,7 @@ namespace CFException
 		}
 
 		[TMethod(0x4)]
-		public static bool InheritsFrom(global::CFException.CFDeployException.MetaCFDeployException Self, global::Borland.Delphi.b AClass)
+		public static bool InheritsFrom(global::CFException.CFDeployException.MetaCFDeployException Self, global::Borland.Delphi.ClassReference AClass)
 		{
 			return global::Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		}

@@ -23,7 +23,7 @@ namespace CFStartProcess
 		/// as object.
 		/// </summary>
 		[CLSCompliant(false), ComVisible(false)]
-		public class MetaTStartProcess : b
+		public class MetaTStartProcess : ClassReference
 		{
 			#region External class instance
 			public static TStartProcess.MetaTStartProcess MetaInstance;
@@ -74,8 +74,8 @@ namespace CFStartProcess
 			global::Borland.Delphi.TObjectHelper.Free(this);
 		}
 
-		[return: TAliasType(typeof(global::Borland.Delphi.b))]
-		public global::Borland.Delphi.b ClassType()
+		[return: TAliasType(typeof(global::Borland.Delphi.ClassReference))]
+		public global::Borland.Delphi.ClassReference ClassType()
 		{
 			return global::Borland.Delphi.TObjectHelper.ClassType(this);
 		}
@@ -93,8 +93,8 @@ namespace CFStartProcess
 		}
 
 		[TMethod(0x4)]
-		[return: TAliasType(typeof(global::Borland.Delphi.b))]
-		public static global::Borland.Delphi.b ClassParent(global::CFStartProcess.TStartProcess.MetaTStartProcess Self)
+		[return: TAliasType(typeof(global::Borland.Delphi.ClassReference))]
+		public static global::Borland.Delphi.ClassReference ClassParent(global::CFStartProcess.TStartProcess.MetaTStartProcess Self)
 		{
 			return global::Borland.Delphi.TObjectHelper.ClassParent(Self);
 		}
@@ -106,7 +106,7 @@ namespace CFStartProcess
 		}
 
 		[TMethod(0x4)]
-		public static bool InheritsFrom(global::CFStartProcess.TStartProcess.MetaTStartProcess Self, global::Borland.Delphi.b AClass)
+		public static bool InheritsFrom(global::CFStartProcess.TStartProcess.MetaTStartProcess Self, global::Borland.Delphi.ClassReference AClass)
 		{
 			return global::Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		}

@@ -167,7 +167,7 @@ namespace MainForm
 		/// Metaclass of frmMain.
 		/// </summary>
 		[ComVisible(false), CLSCompliant(false)]
-		public class MetafrmMain : TClass
+		public class MetafrmMain : ClassReference
 		{
 			public static MetafrmMain Instance;
 

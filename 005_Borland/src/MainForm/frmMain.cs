@@ -98,7 +98,7 @@ namespace MainForm
 		}
 
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class o : Borland.Delphi.a
+		public class o : Borland.Delphi.ClassReference
 		{
 			public static frmMain.o ay;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using Borland.Delphi.System;
 using Microsoft.WindowsCE.Forms;
 using Garvezo.WindowsCE;
 using System.Windows.Forms;

@@ -1,10 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.Classes;
-using Borland.Delphi.Imports;
 using Borland.Delphi.Units;
-using Borland.Delphi.System;
 
 namespace RPNCalculatorModelUnit
 {

@@ -144,7 +144,7 @@ namespace MainForm
         /// </summary>
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliant(false)]
-        public class MainFormFactory : Borland.Delphi.DelphiObject
+        public class MainFormFactory : Borland.Delphi.ClassReference
         {
             public MainFormFactory()
                 : base()

@@ -10,12 +10,8 @@ namespace Borland.Delphi
 
 [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
 [TUnitName("Borland.Delphi.System")]
-public class TAliasTypeAttribute : Attribute
+public partial class TAliasTypeAttribute : Attribute
 {
-  private Type FAliasType;
-  public TAliasTypeAttribute(Type AAliasType) { FAliasType = AAliasType; }
-  [Browsable(false)]
-  public Type AliasType { get { return FAliasType; }}
   /// <summary>
   /// Forces the unit's class constructor to run before this type is used. The other types in this
   /// file do the same.
@@ -42,20 +38,13 @@ public class AliasTypeAttributeFactory : ClassReference
 }  //class AliasTypeAttributeFactory
 }
 
-public class TClass : TAliasTypeBase
+public partial class TClass : TAliasTypeBase
 {
-  public TClass() {}
-  /// <summary>
-  /// Reports ClassReference as the type this class aliases.
-  /// </summary>
-  public Type GetOriginalType() { return typeof(ClassReference);}
 }
 
 [TUnitName("Borland.Delphi.System")]
-public class TAliasTypeBase
+public partial class TAliasTypeBase
 {
-public void Free() { TObjectHelper.Free(this);}
-public ClassReference ClassType() { return TObjectHelper.ClassType(this);}
 [TMethod(4)]
 public static String ClassName(AliasTypeBaseFactory Self) { return TObjectHelper.ClassName(Self); }
 [TMethod(4)]
@@ -70,8 +59,6 @@ public static Boolean InheritsFrom(AliasTypeBaseFactory Self, ClassReference ACl
 public static MemberInfo MethodAddress(AliasTypeBaseFactory Self, [In] String AName) { return TObjectHelper.MethodAddress(Self, AName); }
 [TMethod(4)]
 public static String MethodName(AliasTypeBaseFactory Self, MemberInfo ACode) { return TObjectHelper.MethodName(Self, ACode); }
-public object FieldAddress([In] String AName) { return TObjectHelper.FieldAddress(this, AName); }
-public void Dispatch(ref object Message) { TObjectHelper.Dispatch(this, ref Message);}
 static TAliasTypeBase() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
 public TAliasTypeBase() {}
 [CLSCompliant(false),ComVisible(false)]
@@ -88,19 +75,8 @@ public class AliasTypeBaseFactory : ClassReference
 
 [TUnitName("Borland.Delphi.System")]
 [AttributeUsage(AttributeTargets.Class)]
-public class TClassHelperAttribute : Attribute
+public partial class TClassHelperAttribute : Attribute
 {
-  private Type FHelperFor;
-  private Type FHelperIntf;
-  /// <summary>
-  /// With this overload HelperIntf is always null.
-  /// </summary>
-  public TClassHelperAttribute(Type AHelperFor) { FHelperFor = AHelperFor; FHelperIntf = null; }
-  public TClassHelperAttribute(Type AHelperFor, Type AHelperIntf) { FHelperFor = AHelperFor; FHelperIntf = AHelperIntf; }
-  [Browsable(false)]
-  public Type HelperFor { get { return FHelperFor; }}
-  [Browsable(false)]
-  public Type HelperIntf { get { return FHelperIntf; }}
   static TClassHelperAttribute() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
 [CLSCompliant(false),ComVisible(false)]
 public class ClassHelperAttributeFactory : ClassReference
@@ -118,49 +94,8 @@ public class ClassHelperAttributeFactory : ClassReference
 [TClassHelper(typeof(object))]
 [CLSCompliant(false)]
 [TUnitName("Borland.Delphi.System")]
-public class TObjectHelper : TClassHelperBase
+public partial class TObjectHelper : TClassHelperBase
 {
-[TMethod(32)]
-public static void Free(object Self) { 
-  // Null and non-disposable objects are left alone. Notification comes first, then the free hook,
-  // then Dispose, so both notifications see the object before it is disposed.
-  if (Self != null  &&  Self is IDisposable)  { IFreeNotify vsFN = Self as IFreeNotify; if (vsFN != null) { vsFN.BeforeFree(); vsFN = null;  } if (Borland.Delphi.Units.System.VCLFreeNotify != null) Borland.Delphi.Units.System.VCLFreeNotify(Self); ((IDisposable)Self).Dispose(); }
-}
-[TMethod(32)]
-public static ClassReference ClassType(object Self) { return Borland.Delphi.Units.System.bz(ClassInfo(Borland.Delphi.Units.System.ca(Self)).TypeHandle); }
-[TMethod(36)]
-public static String ClassName(ClassReference Self) 
-{ 
-  Type vsClass = Self.InstanceType(); String vsReturn = vsClass.Name; 
-  // Without traditional names this is the bare Type.Name with no namespace; for example,
-  // System.Object gives "Object".
-  if (Borland.Delphi.Units.System.TraditionalClassNames) 
-  {
-    // With traditional names, for example typeof(object) gives "TObject" and typeof(Guid) gives
-    // "TGUID". Other types keep Type.Name.
-    if (vsClass.Equals(typeof(object))) vsReturn = "TObject";
-    else if (vsClass.Equals(typeof(Guid))) vsReturn = "TGUID";
-    else if (vsClass.Equals(typeof(ClassReference))) vsReturn = "TClass";
-    // The hook receives the name already mapped above and may replace it.
-    if (Borland.Delphi.Units.System.VCLGetClassName != null) vsReturn = Borland.Delphi.Units.System.VCLGetClassName(vsClass, vsReturn);
-  }
-  return vsReturn;
-}
-[TMethod(36)]
-public static Boolean ClassNameIs(ClassReference Self, [In] String Name) { return String.Compare(ClassName(Self), Name, true) == 0; }
-[TMethod(36)]
-public static ClassReference ClassParent(ClassReference Self) { return Self.ClassParent(); }
-[TMethod(36)]
-public static Type ClassInfo(ClassReference Self) { return Self.InstanceType(); }
-[TMethod(36)]
-public static Boolean InheritsFrom(ClassReference Self, ClassReference AClass) 
-{
-  Boolean vbReturn = false; 
-  // A null class on either side gives false. IsAssignableFrom makes a class inherit from itself
-  // and from the interfaces it implements.
-  if (Self != null && AClass != null) { Type ThisType = ClassInfo(Self); Type BaseType = ClassInfo(AClass); vbReturn = BaseType.IsAssignableFrom(ThisType); }
-  return vbReturn; 
-}
 [TMethod(36)]
 public static MemberInfo MethodAddress(ClassReference Self, [In] String AName) 
 {
@@ -172,17 +107,6 @@ public static MemberInfo MethodAddress(ClassReference Self, [In] String AName)
     else vmethReturn = null; 
   return vmethReturn; 
 }
-[TMethod(36)]
-public static String MethodName(ClassReference Self, MemberInfo ACode) 
-{
-  // Returns empty when ACode is null, has no declaring type, or is declared on a type that is
-  // neither this class nor one of its ancestors.
-  if (ACode == null || Borland.Delphi.Units.System.cg(ACode.Name, "") == 0 || ACode.DeclaringType == null || (! ACode.DeclaringType.Equals(ClassInfo(Self))) && (! ACode.DeclaringType.IsAssignableFrom(ClassInfo(Self))))
-    return "";
-  else return ACode.Name; 
-}
-[TMethod(32)]
-public static Object FieldAddress(Object Self, [In] String AName) { if (AName?.Length > 0) return Self.GetType().GetField(AName); else return null; }
 [TMethod(32)]
 public static void Dispatch(Object Self, ref Object Message) 
 { 
@@ -262,7 +186,6 @@ public static void Dispatch(Object Self, ref Object Message)
     Message = vvaParam[0]; 
   }
 }
-public TObjectHelper() {}
 [TMethod(129)]
 public void DispatchInstance(ref object Message) { TObjectHelper.Dispatch(FInstance, ref Message);}
 [TMethod(129)]
@@ -274,9 +197,8 @@ public void FreeInstance() { TObjectHelper.Free(FInstance);}
 } //class TObjectHelper
 
 [TUnitName("Borland.Delphi.System")]
-public class TClassHelperBase
+public partial class TClassHelperBase
 {
-public object FInstance;
 static TClassHelperBase() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
 public TClassHelperBase() {}
 [CLSCompliant(false),ComVisible(false)]
@@ -291,14 +213,8 @@ public class ClassHelperBaseFactory : ClassReference
 
 } //TClassHelperBase
 
-[TUnitName("Borland.Delphi.System")]
-[AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Method)]
-public class TMethodAttribute : Attribute
+public partial class TMethodAttribute : Attribute
 {
-  private UInt32 FValue;
-  public TMethodAttribute(UInt32 AValue) {FValue = AValue; }
-  [Browsable(false)]
-  public UInt32 Value { get { return FValue; }}
   static TMethodAttribute() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
 [CLSCompliant(false),ComVisible(false)]
 public class MethodAttributeFactory : ClassReference
@@ -311,14 +227,8 @@ public class MethodAttributeFactory : ClassReference
 }  //class MethodAttributeFactory
 }
 
-[TUnitName("Borland.Delphi.System")]
-[AttributeUsage(AttributeTargets.Method, AllowMultiple=false)]
-public class MessageMethodAttribute : Attribute
+public partial class MessageMethodAttribute : Attribute
 {
-internal int FID;
-public MessageMethodAttribute(int AID) { FID = AID; }
-[Browsable(false)]
-public int ID { get { return FID; }}
 static MessageMethodAttribute() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
 [CLSCompliant(false),ComVisible(false)]
 public class MessageMethodAttributeFactory : ClassReference
@@ -445,12 +355,8 @@ public class ObjectWrapperFactory : ClassReference
 
 [TUnitName("Borland.Delphi.System")]
 [AttributeUsage(AttributeTargets.Class, AllowMultiple=false)]
-public class TUnitNameAttribute : Attribute
+public partial class TUnitNameAttribute : Attribute
 {
-internal String FUnitName;
-public TUnitNameAttribute(String AName) { FUnitName = AName; }
-[Browsable(false)]
-public String UnitName { get { return FUnitName; }}
 static TUnitNameAttribute() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
 [CLSCompliant(false),ComVisible(false)]
 public class UnitNameAttributeFactory : ClassReference
@@ -515,22 +421,9 @@ public class SubrangeAttributeFactory : ClassReference
 
 [TUnitName("Borland.Delphi.System")]
 [AttributeUsage(AttributeTargets.Struct | AttributeTargets.Enum)]
-public class TSetElementTypeAttribute : Attribute
+public partial class TSetElementTypeAttribute : Attribute
 {
-private Type FElementType;
-public TSetElementTypeAttribute(Type AElementType) { FElementType = AElementType; }
-[Browsable(false)]
-public Type ElementType { get { return FElementType; }}
 static TSetElementTypeAttribute() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-[CLSCompliant(false),ComVisible(false)]
-public class SetElementTypeAttributeFactory : ClassReference
-{
-  public SetElementTypeAttributeFactory() { FInstanceTypeHandle = typeof(TSetElementTypeAttribute).TypeHandle; }
-  public static SetElementTypeAttributeFactory Instance = new SetElementTypeAttributeFactory();
-  static SetElementTypeAttributeFactory() { RuntimeHelpers.RunClassConstructor(typeof(TSetElementTypeAttribute).TypeHandle); }
-  public virtual Object Create(Type AElementType) { return new TSetElementTypeAttribute(AElementType); }
-
-}  //class SetElementTypeAttributeFactory
 
 } //TSetElementTypeAttribute
 

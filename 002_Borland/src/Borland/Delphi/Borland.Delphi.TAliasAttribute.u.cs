@@ -31,7 +31,7 @@ namespace Borland.Delphi
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class u : b
+    public class u : ClassReference
     {
        public static u bm;
       public u() => FInstanceTypeHandle = typeof(TAliasAttribute).TypeHandle;

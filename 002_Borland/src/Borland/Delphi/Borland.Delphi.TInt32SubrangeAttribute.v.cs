@@ -39,7 +39,7 @@ namespace Borland.Delphi
 
     [ComVisible(false)]
     [CLSCompliant(false)]
-    public class v : q
+    public class v : TSubrangeAttribute.SubrangeAttributeFactory
     {
        public static v bn;
       public v()
@@ -47,7 +47,7 @@ namespace Borland.Delphi
         FInstanceTypeHandle = typeof(TInt32SubrangeAttribute).TypeHandle;
         // Links this class reference to its parent reference q.bj so that parent lookups reach the
         // base attribute's reference.
-        FClassParent = q.bj;
+        FClassParent = TSubrangeAttribute.SubrangeAttributeFactory.Instance;
 }
 
       /// <summary>

@@ -9,16 +9,12 @@ namespace Borland.Delphi
   /// <summary>
   /// Applies only to fields, and the attribute carries no data.
   /// </summary>
-  [AttributeUsage(AttributeTargets.Field)]
-  [TUnitName("Borland.Delphi.System")]
-  public class TResourceKeyStringAttribute : Attribute
+  public partial class TResourceKeyStringAttribute : Attribute
   {
-  static TResourceKeyStringAttribute() => RuntimeHelpers.RunClassConstructor(
-    typeof(Borland.Delphi.Units.System).TypeHandle);
 
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public class z : b
+  public class z : ClassReference
   {
      public static z br;
     public z() => FInstanceTypeHandle = typeof(TResourceKeyStringAttribute).

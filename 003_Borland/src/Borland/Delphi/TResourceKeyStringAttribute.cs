@@ -9,9 +9,7 @@ namespace Borland.Delphi
 	/// <summary>
 	/// May only be placed on fields; it marks resource key constants such as SInvalidFormatString.
 	/// </summary>
-	[AttributeUsage(AttributeTargets.Field)]
-	[TUnitName("Borland.Delphi.System")]
-	public class TResourceKeyStringAttribute : Attribute
+	public partial class TResourceKeyStringAttribute : Attribute
 	{
 		static TResourceKeyStringAttribute()
 		{
@@ -21,7 +19,7 @@ namespace Borland.Delphi
 		}
 
 		[CLSCompliant(false), ComVisible(false)]
-		public class MetaTResourceKeyStringAttribute : b
+		public class MetaTResourceKeyStringAttribute : ClassReference
 		{
 			#region External class instance
 			public static TResourceKeyStringAttribute.MetaTResourceKeyStringAttribute MetaInstance;
@@ -49,7 +47,6 @@ namespace Borland.Delphi
 		}
 
 		// Default constructor
-		public TResourceKeyStringAttribute() { }
 
 
 	}

@@ -8,10 +8,7 @@ using Borland.Vcl.Units;
 // ExceptionHelper class
 namespace Borland.Vcl
 {
-	[TClassHelper(typeof(Exception))]
-	[TUnitName("Borland.Vcl.SysUtils")]
-	[CLSCompliant(false), ComVisible(false)]
-	public class ExceptionHelper : TObjectHelper
+	public partial class ExceptionHelper : TObjectHelper
 	{
 		/// <summary>
 		/// Builds an exception of Self's runtime type through its public constructor taking one
@@ -19,7 +16,7 @@ namespace Borland.Vcl
 		/// message survives but the type does not.
 		/// </summary>
 		[TMethod(0x24)]
-		public static Exception CreateMsg(Borland.Delphi.b Self, [In] string Msg)
+		public static Exception CreateMsg(Borland.Delphi.ClassReference Self, [In] string Msg)
 		{
 			ConstructorInfo constructorInfo;
 			Exception Result;
@@ -71,31 +68,12 @@ namespace Borland.Vcl
 			return Result;
 		}
 
-		[SpecialName]
-		public static int get_HelpContext(Exception Self)
-		{
-			int Result = GetHelpContext(Self);
-			return Result;
-		}
-
-		[TMethod(0x20)]
-		public static void SetHelpContext(Exception Self, int AHelpContext)
-		{
-			Self.HelpLink = Convert.ToString(AHelpContext);
-		}
-
-		[SpecialName]
-		public static void set_HelpContext(Exception Self, int AHelpContext)
-		{
-			SetHelpContext(Self, AHelpContext);
-		}
-
 		/// <summary>
 		/// Msg is formatted before the constructor is chosen, so a bad format fails before any
 		/// exception object exists.
 		/// </summary>
 		[TMethod(0x24)]
-		public static Exception CreateFmt(Borland.Delphi.b Self, [In] string Msg, [In] params object[] Args)
+		public static Exception CreateFmt(Borland.Delphi.ClassReference Self, [In] string Msg, [In] params object[] Args)
 		{
 			Exception Result = CreateMsg(Self, global::Borland.Vcl.Units.SysUtils.Format(Msg, Args));
 			return Result;
@@ -106,19 +84,10 @@ namespace Borland.Vcl
 		/// set.
 		/// </summary>
 		[TMethod(0x24)]
-		public static Exception CreateHelp(Borland.Delphi.b Self, [In] string Msg, int AHelpContext)
+		public static Exception CreateHelp(Borland.Delphi.ClassReference Self, [In] string Msg, int AHelpContext)
 		{
 			Exception Result;
 			Result = CreateMsg(Self, Msg);
-			set_HelpContext(Result, AHelpContext);
-			return Result;
-		}
-
-		[TMethod(0x24)]
-		public static Exception CreateFmtHelp(Borland.Delphi.b Self, [In] string Msg, [In] object[] Args, int AHelpContext)
-		{
-			Exception Result;
-			Result = CreateMsg(Self, global::Borland.Vcl.Units.SysUtils.Format(Msg, Args));
 			set_HelpContext(Result, AHelpContext);
 			return Result;
 		}

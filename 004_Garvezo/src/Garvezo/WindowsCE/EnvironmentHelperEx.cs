@@ -7,7 +7,7 @@ namespace Garvezo.WindowsCE
 	using Garvezo.WindowsCE.Units;
 
 	[ComVisible(false), CLSCompliant(false), TClassHelper(typeof(Environment)), TUnitName("Garvezo.WindowsCE.ClassHelpersEx")]
-	public class EnvironmentHelperEx : TClassHelperBase
+	public partial class EnvironmentHelperEx : TClassHelperBase
 	{
 		[TMethod(0x26)]
 		public static string NewLine()

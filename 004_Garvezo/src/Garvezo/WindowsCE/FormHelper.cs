@@ -8,16 +8,8 @@ namespace Garvezo.WindowsCE
 	using Garvezo.WindowsCE.Units;
 
 
-	[ComVisible(false), CLSCompliant(false), TClassHelper(typeof(Form)), TUnitName("Garvezo.WindowsCE.ClassHelpers")]
-	public class FormHelper : TClassHelperBase
+	public partial class FormHelper : TClassHelperBase
 	{
-		[TMethod(0x20)]
-		public static Size get_AutoScaleBaseSize(Form Self)
-		{
-			// Reports (-1, -1) whatever was set, because the setter discards its value.
-			Size Result = new Size(-1, -1);
-			return Result;
-		}
 
 		[TMethod(0x20)]
 		public static void set_AutoScaleBaseSize(Form Self, [System.Runtime.InteropServices.In]Size Value)
@@ -25,19 +17,7 @@ namespace Garvezo.WindowsCE
 		}
 
 		#region Forwards
-		[TMethod(0x81)]
-		public void SetAutoScaleBaseSize([System.Runtime.InteropServices.In]Size Value)
-		{
-			set_AutoScaleBaseSize(FInstance as Form, Value);
-		}
 
-		[TMethod(0x81)]
-		public Size GetAutoScaleBaseSize()
-		{
-			Size Result;
-			Result = get_AutoScaleBaseSize(FInstance as Form);
-			return Result;
-		}
 		#endregion
 
 	}

@@ -7,10 +7,8 @@ namespace Borland.Delphi
 	/// </summary>
 	[TUnitName("Borland.Delphi.System"), 
 	AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]
-	public class MessageMethodAttribute : System.Attribute
+	public partial class MessageMethodAttribute : System.Attribute
 	{
-
-		internal int FID;
 
 		/// <summary>Constructor MessageMethodAttribute. Creates a new message method and specifies message ID</summary>
 		public MessageMethodAttribute(int AID)
@@ -20,7 +18,7 @@ namespace Borland.Delphi
 		public int ID{get {return this.FID;}}
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class k : Borland.Delphi.a
+		public class k : Borland.Delphi.ClassReference
 		{
 
 			public k() : base()

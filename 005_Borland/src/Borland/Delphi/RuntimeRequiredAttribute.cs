@@ -8,7 +8,7 @@ namespace Borland.Delphi
 	/// </summary>
 	[TUnitName("Borland.Delphi.System")]
 	[AttributeUsageAttribute(AttributeTargets.Assembly|AttributeTargets.Module, AllowMultiple=true)]
-	public class RuntimeRequiredAttribute : System.Attribute
+	public partial class RuntimeRequiredAttribute : System.Attribute
 	{
 
 		/// <summary>Constructor RuntimeRequiredAttribute</summary>
@@ -17,7 +17,7 @@ namespace Borland.Delphi
 		}
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class n : Borland.Delphi.a
+		public class n : Borland.Delphi.ClassReference
 		{
 			public n() : base()
 			{

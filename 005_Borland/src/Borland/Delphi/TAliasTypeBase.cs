@@ -6,21 +6,13 @@ namespace Borland.Delphi
 	/// Every member forwards to TObjectHelper. The static ones take the nested class i in place of
 	/// an instance.
 	/// </summary>
-	[TUnitName("Borland.Delphi.System")]
-	public class TAliasTypeBase
+	public partial class TAliasTypeBase
 	{
-		/// <summary>
-		/// Frees object
-		/// </summary>
-		public void Free()
-		{
-			TObjectHelper.Free(this);
-		}
 		
 		/// <summary>
 		/// Returns class refence
 		/// </summary>
-		public Borland.Delphi.a ClassType()
+		public Borland.Delphi.ClassReference ClassType()
 		{
 			return Borland.Delphi.TObjectHelper.ClassType(this);
 		}
@@ -41,7 +33,7 @@ namespace Borland.Delphi
 		
 		/// <returns>Returns class parent</returns>
 		[TMethod(4u)]
-		public static Borland.Delphi.a ClassParent(Borland.Delphi.TAliasTypeBase.i Self)
+		public static Borland.Delphi.ClassReference ClassParent(Borland.Delphi.TAliasTypeBase.i Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassParent(Self);		
 		}
@@ -65,7 +57,7 @@ namespace Borland.Delphi
 		/// <summary>Checks if a var is assignment-compatible
 		/// with another class</summary>
 		[TMethod(4u)]
-		public static bool InheritsFrom(Borland.Delphi.TAliasTypeBase.i Self, Borland.Delphi.a AClass)
+		public static bool InheritsFrom(Borland.Delphi.TAliasTypeBase.i Self, Borland.Delphi.ClassReference AClass)
 		{
 			// False when either argument is null.
 			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);		
@@ -102,7 +94,7 @@ namespace Borland.Delphi
 		
 
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class i : Borland.Delphi.a
+		public class i : Borland.Delphi.ClassReference
 		{
 
 			public i() : base()

@@ -5,7 +5,7 @@ namespace Borland.Delphi
 	[TUnitName("Borland.Delphi.System")]
 	[TClassHelper(typeof(System.Array))]
 	[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-	public class TArrayHelper : Borland.Delphi.TClassHelperBase
+	public partial class TArrayHelper : Borland.Delphi.TClassHelperBase
 	{
 		/// <summary>Copy array</summary>
 		[TMethod(38u)]

@@ -5,13 +5,13 @@ namespace Borland.Delphi
 	/// <summary>
 	/// Alias for the class-reference type. GetOriginalType returns that type, not TClass.
 	/// </summary>
-	public class TClass : TAliasTypeBase
+	public partial class TClass : TAliasTypeBase
 	{
 
 		/// <returns>Returns the type, this is an "alias" for</returns>
 		public System.Type GetOriginalType ()
 		{
-		return typeof(Borland.Delphi.a);
+		return typeof(Borland.Delphi.ClassReference);
 		}
 
     }
@@ -20,12 +20,8 @@ namespace Borland.Delphi
 	/// Records the standard type a property, field, parameter or return value stands for. For
 	/// example, TMsgMethodMapInfo tags methods that return a class reference.
 	/// </summary>
-	[TUnitName("Borland.Delphi.System"), 
-	AttributeUsage(AttributeTargets.Property|AttributeTargets.Field|AttributeTargets.Parameter|AttributeTargets.ReturnValue)]
-	public class TAliasTypeAttribute : System.Attribute
+	public partial class TAliasTypeAttribute : System.Attribute
 	{
-
-		private System.Type FAliasType;
 
 		/// <summary>Constructor TAliasType.</summary>
 		public TAliasTypeAttribute(System.Type AAliasType)
@@ -35,7 +31,7 @@ namespace Borland.Delphi
 		public System.Type AliasType{get {return this.FAliasType;}}
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class h : Borland.Delphi.a
+		public class h : Borland.Delphi.ClassReference
 		{
 			public h() : base()
 			{

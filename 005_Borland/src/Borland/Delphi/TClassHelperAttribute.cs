@@ -6,12 +6,8 @@ namespace Borland.Delphi
 	/// Marks a helper class with the type it extends, e.g. TObjectHelper for System.Object. One per
 	/// class.
 	/// </summary>
-	[TUnitName("Borland.Delphi.System")]
-	[AttributeUsageAttribute(AttributeTargets.Class, AllowMultiple=false)]
-	public class TClassHelperAttribute : System.Attribute
+	public partial class TClassHelperAttribute : System.Attribute
 	{
-		private System.Type FHelperFor;
-		private System.Type FHelperIntf; 
 		
 		/// <summary>Constructor TClassHelperAttribute.</summary>
 		public TClassHelperAttribute(System.Type AHelperFor)
@@ -48,7 +44,7 @@ namespace Borland.Delphi
 		}
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class d : a
+		public class d : ClassReference
 		{
 			public d() : base()
 			{

@@ -2,8 +2,7 @@ using System;
 
 namespace Borland.Delphi
 {
-	[TUnitName("Borland.Delphi.System")]
-	public class TClassHelperBase
+	public partial class TClassHelperBase
 	{
 		/// <summary>
 		/// Target object for the instance methods of derived helpers. They pass it on to their
@@ -14,7 +13,7 @@ namespace Borland.Delphi
 
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class f : Borland.Delphi.a
+		public class f : Borland.Delphi.ClassReference
 		{
 
 			public f() : base()

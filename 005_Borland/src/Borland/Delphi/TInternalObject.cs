@@ -12,7 +12,7 @@ namespace Borland.Delphi
 
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class l : Borland.Delphi.a
+		public class l : Borland.Delphi.ClassReference
 		{
 
 			public static Borland.Delphi.TInternalObject.l av;
@@ -49,8 +49,8 @@ namespace Borland.Delphi
 		/// <summary>
 		/// Returns class refence
 		/// </summary>
-		[return: TAliasType(typeof(Borland.Delphi.a))]
-		public Borland.Delphi.a ClassType()
+		[return: TAliasType(typeof(Borland.Delphi.ClassReference))]
+		public Borland.Delphi.ClassReference ClassType()
 		{
 			return Borland.Delphi.TObjectHelper.ClassType(this);
 		}
@@ -71,8 +71,8 @@ namespace Borland.Delphi
 		
 		/// <returns>Returns class parent</returns>
 		[TMethod(4u)]
-		[return: TAliasType(typeof(Borland.Delphi.a))]
-		public static Borland.Delphi.a ClassParent(Borland.Delphi.TInternalObject.l Self)
+		[return: TAliasType(typeof(Borland.Delphi.ClassReference))]
+		public static Borland.Delphi.ClassReference ClassParent(Borland.Delphi.TInternalObject.l Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassParent(Self);		
 		}
@@ -94,7 +94,7 @@ namespace Borland.Delphi
 		/// <summary>Checks if a var is assignment-compatible
 		/// with another class</summary>
 		[TMethod(4u)]
-		public static bool InheritsFrom(Borland.Delphi.TInternalObject.l Self, Borland.Delphi.a AClass)
+		public static bool InheritsFrom(Borland.Delphi.TInternalObject.l Self, Borland.Delphi.ClassReference AClass)
 		{
 			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);		
 		}

@@ -2,9 +2,7 @@ using System;
 
 namespace Borland.Delphi
 {
-	[TUnitName("Borland.Delphi.System")]
-	[AttributeUsageAttribute(AttributeTargets.Method|AttributeTargets.Constructor)]
-	public class TMethodAttribute : System.Attribute
+	public partial class TMethodAttribute : System.Attribute
 	{
 
 		/// <summary>
@@ -21,7 +19,7 @@ namespace Borland.Delphi
 		public System.UInt32 Value{get {return this.FValue;}}
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class g : Borland.Delphi.a
+		public class g : Borland.Delphi.ClassReference
 		{
 			public g() : base()
 			{

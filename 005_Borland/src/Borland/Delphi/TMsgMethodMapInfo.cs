@@ -20,7 +20,7 @@ namespace Borland.Delphi
 
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class j : Borland.Delphi.a
+		public class j : Borland.Delphi.ClassReference
 		{
 
 			public static Borland.Delphi.TMsgMethodMapInfo.j at;
@@ -111,8 +111,8 @@ namespace Borland.Delphi
 		/// <summary>
 		/// Returns class refence
 		/// </summary>
-		[return: TAliasType(typeof(Borland.Delphi.a))]
-		public Borland.Delphi.a ClassType()
+		[return: TAliasType(typeof(Borland.Delphi.ClassReference))]
+		public Borland.Delphi.ClassReference ClassType()
 		{
 			return Borland.Delphi.TObjectHelper.ClassType(this);
 		}
@@ -133,8 +133,8 @@ namespace Borland.Delphi
 		
 		/// <returns>Returns class parent</returns>
 		[TMethod(4u)]
-		[return: TAliasType(typeof(Borland.Delphi.a))]
-		public static Borland.Delphi.a ClassParent(Borland.Delphi.TMsgMethodMapInfo.j Self)
+		[return: TAliasType(typeof(Borland.Delphi.ClassReference))]
+		public static Borland.Delphi.ClassReference ClassParent(Borland.Delphi.TMsgMethodMapInfo.j Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassParent(Self);		
 		}
@@ -156,7 +156,7 @@ namespace Borland.Delphi
 		/// <summary>Checks if a var is assignment-compatible
 		/// with another class</summary>
 		[TMethod(4u)]
-		public static bool InheritsFrom(Borland.Delphi.TMsgMethodMapInfo.j Self, Borland.Delphi.a AClass)
+		public static bool InheritsFrom(Borland.Delphi.TMsgMethodMapInfo.j Self, Borland.Delphi.ClassReference AClass)
 		{
 			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);		
 		}

@@ -9,7 +9,7 @@ namespace Borland.Delphi
 	[TUnitName("Borland.Delphi.System")]
 	[TClassHelper(typeof(System.Runtime.CompilerServices.RuntimeHelpers))]
 	[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-	public class TRuntimeHelpersHelper : Borland.Delphi.TClassHelperBase
+	public partial class TRuntimeHelpersHelper : Borland.Delphi.TClassHelperBase
 	{
 		[TMethod(38u)]
 		public static void RunClassConstructor(System.RuntimeTypeHandle AType)

@@ -6,9 +6,7 @@ namespace Borland.Delphi
 	/// Records the unit a class belongs to, e.g. "MainForm" on frmMain. One per class; the name is
 	/// stored as given, null included.
 	/// </summary>
-	[TUnitName("Borland.Delphi.System")]
-	[AttributeUsageAttribute(AttributeTargets.Class,AllowMultiple=false)]
-	public class TUnitNameAttribute : System.Attribute
+	public partial class TUnitNameAttribute : System.Attribute
 	{
 		internal string FUnitName;
 
@@ -21,7 +19,7 @@ namespace Borland.Delphi
 		public string UnitName{get {return this.FUnitName;}}
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class m : Borland.Delphi.a
+		public class m : Borland.Delphi.ClassReference
 		{
 			public m() : base()
 			{

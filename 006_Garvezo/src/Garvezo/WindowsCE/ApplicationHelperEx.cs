@@ -10,19 +10,18 @@ namespace Garvezo.WindowsCE
 
 	using System.Runtime.InteropServices;
 
-	[ComVisible(false), CLSCompliant(false), TUnitName("Garvezo.WindowsCE.ClassHelpersEx"), TClassHelper(typeof(Application))]
 	/// <summary>
 	/// The helper class for .NET framework's <see cref="System.Windows.Forms.Application"/> class for the Compact framework.
 	/// Adds the ExecutablePath, ProductVersion and ProductName static properties for Application.
 	/// </summary>
-	public class ApplicationHelperEx : TClassHelperBase
+	public partial class ApplicationHelperEx : TClassHelperBase
 	{
 		/// <remarks>
 		/// Adds the ExecutablePath static property for class <see cref="System.Windows.Forms.Application"/> in the Compact framework.
 		/// </remarks>
 		public static string ExecutablePath
 		{
-			[TMethod(MethodKind.mkClassFunction)]
+			[TMethod(TMethodKind.mkClassFunction)]
 			get
 			{
 				// Stays null when no entry assembly is found, so callers must handle a null path.
@@ -53,34 +52,11 @@ namespace Garvezo.WindowsCE
 		}
 
 		/// <remarks>
-		/// Adds the ProductVersion static property for class <see cref="System.Windows.Forms.Application"/> in the Compact framework.
-		/// </remarks>
-		public static string ProductVersion
-		{
-			[TMethod(MethodKind.mkClassFunction)]
-			get
-			{
-				String Result = null;
-				Assembly MainAssembly = AssemblyHelperEx.GetEntryAssembly();
-				if (MainAssembly != null)
-				{
-					AssemblyName asn = MainAssembly.GetName();
-					Result = asn.Version.ToString();
-				}
-				if (Result == null || (Result != null ? Result.Length : 0) == 0)
-				{
-					Result = "1.0.0.0";
-				}
-				return Result;
-			}
-		}
-
-		/// <remarks>
 		/// Adds the ProductName static property for class <see cref="System.Windows.Forms.Application"/> in the Compact framework.
 		/// </remarks>
 		public static string ProductName
 		{
-			[TMethod(MethodKind.mkClassFunction)]
+			[TMethod(TMethodKind.mkClassFunction)]
 			get
 			{
 				String Result = null;

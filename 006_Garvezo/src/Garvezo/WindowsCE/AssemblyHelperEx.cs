@@ -12,18 +12,17 @@ namespace Garvezo.WindowsCE
 	using System.IO;
 	using System.Runtime.InteropServices;
 
-	[ComVisible(false), CLSCompliant(false), TUnitName("Garvezo.WindowsCE.ClassHelpersEx"), TClassHelper(typeof(Assembly))]
 	/// <summary>
 	/// The helper class for .NET framework's <see cref="System.Reflection.Assembly"/> class for the Compact framework.
 	/// Adds the GetEntryAssembly() static method for class Assembly.
 	/// </summary>
-	public class AssemblyHelperEx : TClassHelperBase
+	public partial class AssemblyHelperEx : TClassHelperBase
 	{
 		/// <summary>
 		/// The helper class for .NET framework's <see cref="System.Reflection.Assembly"/> class for the Compact framework.
 		/// Adds the GetEntryAssembly() static method for class <see cref="System.Reflection.Assembly"/>.
 		/// </summary>
-		[TMethod(MethodKind.mkClassFunction)]
+		[TMethod(TMethodKind.mkClassFunction)]
 		public static Assembly GetEntryAssembly()
 		{
 			int length;

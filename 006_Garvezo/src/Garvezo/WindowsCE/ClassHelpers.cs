@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.System;
 using System.Windows.Forms;
 namespace Garvezo.WindowsCE
 {
@@ -10,15 +9,8 @@ namespace Garvezo.WindowsCE
         [Borland.Delphi.TUnitName("Garvezo.WindowsCE.ClassHelpers")]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [CLSCompliant(false)]
-        public class ClassHelpers
+        public partial class ClassHelpers
         {
-            [TMethod(32u)]
-            public static string NETCFDoesNotSupportReadingStringProperty([In] string PropertyName)
-            {
-                // For example, "Control.Name" yields "Control.Name is not supported in the .NET
-                // Compact Framework."
-                return String.Format("{0} is not supported in the .NET Compact Framework.", PropertyName);
-            }
         }
     } // End of Namespace Units
     /// <summary>
@@ -29,7 +21,7 @@ namespace Garvezo.WindowsCE
     [CLSCompliant(false)]
     [Borland.Delphi.TUnitName("Garvezo.WindowsCE.ClassHelpers")]
     [Borland.Delphi.TClassHelper(typeof(global::System.Windows.Forms.Control))]
-    public class ControlHelper : TClassHelperBase
+    public partial class ControlHelper : TClassHelperBase
     {
         [TMethod(32u)]
         [System.Runtime.CompilerServices.SpecialName]
@@ -38,24 +30,6 @@ namespace Garvezo.WindowsCE
             // Returns this message, never the control's name, so it must not be compared with a
             // value passed to set_Name.
             string Result = Garvezo.WindowsCE.Units.ClassHelpers.NETCFDoesNotSupportReadingStringProperty("Control.Name");
-            return Result;
-        }
-
-        /// <summary>
-        /// Discards the value, so names set in InitializeComponent are not stored anywhere.
-        /// </summary>
-        [TMethod(32u)]
-        [System.Runtime.CompilerServices.SpecialName]
-        public static void set_Name(Control Self, [In] string Value)
-        {
-        }
-
-        [TMethod(32u)]
-        [System.Runtime.CompilerServices.SpecialName]
-        public static int get_TabIndex(Control Self)
-        {
-            // Always -1, whatever set_TabIndex received.
-            int Result = -1;
             return Result;
         }
 
@@ -85,45 +59,13 @@ namespace Garvezo.WindowsCE
 
         [TMethod(32u)]
         [System.Runtime.CompilerServices.SpecialName]
-        public static string get_AccessibleDescription(Control Self)
-        {
-            // Returns the message text, not any description that was set.
-            string Result = Garvezo.WindowsCE.Units.ClassHelpers.NETCFDoesNotSupportReadingStringProperty("Control.AccessibleDescription");
-            return Result;
-        }
-
-        [TMethod(32u)]
-        [System.Runtime.CompilerServices.SpecialName]
         public static void set_AccessibleDescription(Control Self, [In] string Value)
         {
         }
 
         [TMethod(32u)]
         [System.Runtime.CompilerServices.SpecialName]
-        public static object get_Tag(Control Self)
-        {
-            // Always null, because set_Tag stores nothing.
-            object Result = null;
-            return Result;
-        }
-
-        [TMethod(32u)]
-        [System.Runtime.CompilerServices.SpecialName]
         public static void set_Tag(Control Self, [In] object Value)
-        {
-        }
-
-        /// <summary>
-        /// Ignores the call. InitializeComponent pairs it with ResumeLayout, which also does
-        /// nothing.
-        /// </summary>
-        [TMethod(32u)]
-        public static void SuspendLayout(Control Self)
-        {
-        }
-
-        [TMethod(32u)]
-        public static void ResumeLayout(Control Self, bool performLayout)
         {
         }
 
@@ -210,33 +152,11 @@ namespace Borland.Delphi
     /// <summary>
     /// May be applied only to fields.
     /// </summary>
-    [TUnitName("Borland.Delphi.System")]
-    [AttributeUsage(AttributeTargets.Field)]
-    public class TResourceKeyStringAttribute : Attribute
+    public partial class TResourceKeyStringAttribute : Attribute
     {
-        static TResourceKeyStringAttribute()
-        {
-        }
         public TResourceKeyStringAttribute()
         {
         }// End of constructor
 
-        [global::System.CLSCompliantAttribute(false)]
-        [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public class MetaTResourceKeyStringAttribute : a
-        {
-            public MetaTResourceKeyStringAttribute()
-            {
-                FInstanceTypeHandle = typeof(TResourceKeyStringAttribute).TypeHandle;
-            }
-
-            public static TResourceKeyStringAttribute.MetaTResourceKeyStringAttribute __instance = new TResourceKeyStringAttribute.MetaTResourceKeyStringAttribute();
-
-            public virtual object __n44d8890f883820620ec58307()
-            {
-                object Result = new TResourceKeyStringAttribute();
-                return Result;
-            }
-        }
     } // End of class TResourceKeyStringAttribute
 } // End of namespace Borland.Delphi

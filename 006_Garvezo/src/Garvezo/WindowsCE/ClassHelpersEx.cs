@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.System;
 using Borland.Delphi.Units;
 using Garvezo.WindowsCE;
 using System.Reflection;
@@ -191,7 +190,7 @@ namespace Borland.Delphi
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
     [CLSCompliant(false)]
     [TUnitName("Borland.Delphi.System")]
-    public class TActivatorHelper : TClassHelperBase
+    public partial class TActivatorHelper : TClassHelperBase
     {
         [TMethod(38u)]
         public static object CreateInstance(Type AType, object[] AParams)

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.System;
 using System.Windows.Forms;
 namespace Garvezo.WindowsCE
 {
@@ -10,11 +9,7 @@ namespace Garvezo.WindowsCE
     /// Forms have no stored scale base size here, because the setter discards the value and the
     /// getter returns a fixed one.
     /// </summary>
-    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [CLSCompliant(false)]
-    [Borland.Delphi.TUnitName("Garvezo.WindowsCE.ClassHelpers")]
-    [Borland.Delphi.TClassHelper(typeof(global::System.Windows.Forms.Form))]
-    public class FormHelper : TClassHelperBase
+    public partial class FormHelper : TClassHelperBase
     {
         [TMethod(32u)]
         [System.Runtime.CompilerServices.SpecialName]
@@ -25,12 +20,6 @@ namespace Garvezo.WindowsCE
             // reads back as (-1, -1).
             Result = new Size(-1, -1);
             return Result;
-        }
-
-        [TMethod(32u)]
-        [System.Runtime.CompilerServices.SpecialName]
-        public static void set_AutoScaleBaseSize(Form Self, [In] Size Value)
-        {
         }
 
         [TMethod(129u)]

@@ -20,7 +20,7 @@ namespace Garvezo.WindowsCE
 		/// Finds or creates the hidden StepControl that holds the step for this bar; the bar must
 		/// already have a Parent, or this throws.
 		/// </summary>
-		[TMethod(MethodKind.mkFunction)]
+		[TMethod(TMethodKind.mkFunction)]
 		public static StepControl StepControlInstance(System.Windows.Forms.ProgressBar Self)
 		{
 			StepControl Result = null;
@@ -59,7 +59,7 @@ namespace Garvezo.WindowsCE
 		/// <summary>
 		/// Increments the current position of the ProgressBar by the step amount.
 		/// </summary>
-		[TMethod(MethodKind.mkProcedure)]
+		[TMethod(TMethodKind.mkProcedure)]
 		public static void PerformStep(System.Windows.Forms.ProgressBar Self)
 		{
 			Increment(Self, get_Step(Self));
@@ -69,7 +69,7 @@ namespace Garvezo.WindowsCE
 		/// Increments the current position of the ProgressBar by the given amount,
 		/// wrapping around when the position leaves the Minimum..Maximum range.
 		/// </summary>
-		[TMethod(MethodKind.mkProcedure)]
+		[TMethod(TMethodKind.mkProcedure)]
 		public static void Increment(System.Windows.Forms.ProgressBar Self, int Value)
 		{
 			// Wrap-around rather than clamping: with Minimum 0, Maximum 100, Value 95 and Value
@@ -91,7 +91,7 @@ namespace Garvezo.WindowsCE
 		/// <remarks>
 		/// Adds the Step instance property for ProgressBar.
 		/// </remarks>
-		[TMethod(MethodKind.mkProcedure)]
+		[TMethod(TMethodKind.mkProcedure)]
 		public static void SetStep(System.Windows.Forms.ProgressBar Self, int Value)
 		{
 			StepControlInstance(Self).Step = Value;
@@ -100,7 +100,7 @@ namespace Garvezo.WindowsCE
 		/// <remarks>
 		/// Adds the Step instance property for ProgressBar.
 		/// </remarks>
-		[TMethod(MethodKind.mkFunction)]
+		[TMethod(TMethodKind.mkFunction)]
 		public static int GetStep(System.Windows.Forms.ProgressBar Self)
 		{
 			int Result = StepControlInstance(Self).Step;
@@ -126,20 +126,20 @@ namespace Garvezo.WindowsCE
 		/// The instance methods below forward to the static helpers with FInstance; FInstance that
 		/// is not a ProgressBar is passed as null.
 		/// </summary>
-		[TMethod(MethodKind.mkFunction)]
+		[TMethod(TMethodKind.mkFunction)]
 		public StepControl InstanceStepControl()
 		{
 			StepControl Result = StepControlInstance(FInstance as System.Windows.Forms.ProgressBar);
 			return Result;
 		}
 
-		[TMethod(MethodKind.mkProcedure)]
+		[TMethod(TMethodKind.mkProcedure)]
 		public void IncrementInstance(int Value)
 		{
 			Increment(FInstance as System.Windows.Forms.ProgressBar, Value);
 		}
 
-		[TMethod(MethodKind.mkProcedure)]
+		[TMethod(TMethodKind.mkProcedure)]
 		/// <value>
 		/// Instance method forwarding to <see cref="PerformStep"/>.
 		/// </value>
@@ -148,13 +148,13 @@ namespace Garvezo.WindowsCE
 			PerformStep(FInstance as System.Windows.Forms.ProgressBar);
 		}
 
-		[TMethod(MethodKind.mkProcedure)]
+		[TMethod(TMethodKind.mkProcedure)]
 		public void SetInstanceStep(int Value)
 		{
 			SetStep(FInstance as System.Windows.Forms.ProgressBar, Value);
 		}
 
-		[TMethod(MethodKind.mkFunction)]
+		[TMethod(TMethodKind.mkFunction)]
 		public int GetInstanceStep()
 		{
 			int Result = GetStep(FInstance as System.Windows.Forms.ProgressBar);

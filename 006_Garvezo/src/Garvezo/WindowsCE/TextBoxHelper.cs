@@ -20,7 +20,7 @@ namespace Garvezo.WindowsCE
 		/// The helper class for .NET framework's <see cref="System.Windows.Forms.TextBox"/> class for the Compact framework.
 		/// Adds the BorderStyle property for TextBox.
 		/// </summary>
-		[TMethod(MethodKind.mkProcedure)]
+		[TMethod(TMethodKind.mkProcedure)]
 		public static void set_BorderStyle(System.Windows.Forms.TextBox Self, [In]BorderStyle Value)
 		{
 		}
@@ -29,7 +29,7 @@ namespace Garvezo.WindowsCE
 		/// The helper class for .NET framework's <see cref="System.Windows.Forms.TextBox"/> class for the Compact framework.
 		/// Adds the BorderStyle property for TextBox.
 		/// </summary>
-		[TMethod(MethodKind.mkFunction)]
+		[TMethod(TMethodKind.mkFunction)]
 		public static BorderStyle get_BorderStyle(System.Windows.Forms.TextBox Self)
 		{
 			// The value is never read from the text box; callers always get the default
@@ -42,7 +42,7 @@ namespace Garvezo.WindowsCE
 		/// Instance form of set_BorderStyle, applied to the wrapped FInstance; FInstance that is
 		/// not a TextBox is passed on as null.
 		/// </summary>
-		[TMethod(MethodKind.mkProcedure)]
+		[TMethod(TMethodKind.mkProcedure)]
 		public void SetInstanceBorderStyle([In]BorderStyle Value)
 		{
 			set_BorderStyle(FInstance as System.Windows.Forms.TextBox, Value);
@@ -52,7 +52,7 @@ namespace Garvezo.WindowsCE
 		/// Instance form of get_BorderStyle for the wrapped FInstance; it returns the same default
 		/// value as the static getter.
 		/// </summary>
-		[TMethod(MethodKind.mkFunction)]
+		[TMethod(TMethodKind.mkFunction)]
 		public BorderStyle GetInstanceBorderStyle()
 		{
 			BorderStyle Result = get_BorderStyle(FInstance as System.Windows.Forms.TextBox);

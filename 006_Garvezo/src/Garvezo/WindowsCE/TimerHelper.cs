@@ -17,7 +17,7 @@ namespace Garvezo.WindowsCE
 	[ComVisible(false), CLSCompliant(false), TUnitName("Garvezo.WindowsCE.ClassHelpers"), TClassHelper(typeof(System.Windows.Forms.Timer))]
 	public class TimerHelper : TClassHelperBase
 	{
-		[TMethod(MethodKind.mkConstructor)]
+		[TMethod(TMethodKind.mkConstructor)]
 		static public System.Windows.Forms.Timer Create(System.Windows.Forms.Timer Self, System.ComponentModel.IContainer container)
 		{
 			// Registers the timer so that disposing the container disposes it too; container must

@@ -5,14 +5,12 @@ namespace Borland.Delphi
     /// <summary>
     /// Only fields may carry this attribute, and it holds no data.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Field)]
-    [TUnitName("Borland.Delphi.System")]
-    public class TResourceKeyStringAttribute : Attribute {
+    public partial class TResourceKeyStringAttribute : Attribute {
         #region TResourceKeyStringAttribute RTTI
 
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliant(false)]
-        public class ResourceKeyStringAttributeFactory : DelphiObject
+        public class ResourceKeyStringAttributeFactory : ClassReference
         {
             public ResourceKeyStringAttributeFactory()
                 : base()

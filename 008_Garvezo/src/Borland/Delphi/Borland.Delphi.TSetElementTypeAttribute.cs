@@ -5,10 +5,7 @@ namespace Borland.Delphi
     /// <summary>
     /// Applied to structs and enums; records the element type of a set type.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Struct |
-        AttributeTargets.Enum)]
-    [TUnitName("Borland.Delphi.System")]
-    public class TSetElementTypeAttribute : Attribute
+    public partial class TSetElementTypeAttribute : Attribute
     {
         private Type FElementType;
         public TSetElementTypeAttribute(Type AElementType)
@@ -27,7 +24,7 @@ namespace Borland.Delphi
         
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliant(false)]
-        public class SetElementTypeAttributeFactory : DelphiObject
+        public class SetElementTypeAttributeFactory : ClassReference
         {
             public SetElementTypeAttributeFactory()
                 : base()

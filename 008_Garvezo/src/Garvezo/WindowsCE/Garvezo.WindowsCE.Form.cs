@@ -10,23 +10,8 @@ namespace Garvezo.WindowsCE
     [TUnitName("Garvezo.WindowsCE.ClassHelpers")]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     [TClassHelper(typeof(Form))]
-    public class FormHelper : TClassHelperBase
+    public partial class FormHelper : TClassHelperBase
     {
-        /// <summary>
-        /// AutoScaleBaseSize property (form)
-        /// <para>
-        /// Removed, because NET CF does not support it.
-        /// </para>
-        /// </summary> 
-        public static System.Drawing.Size get_AutoScaleBaseSize(Form Self)
-        {
-            // (-1, -1) is a fixed placeholder, because the setter discards its value.
-            return new System.Drawing.Size(-1, -1);
-        }
-        public static void set_AutoScaleBaseSize(Form Self, [System.Runtime.InteropServices.In] System.Drawing.Size Value)
-        {
-            // only used in the Delphi designer
-        }
 
         #region ClassHelperWrapper
 

@@ -145,7 +145,7 @@ namespace Garvezo.WindowsCE
 
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public class ScreenRotationSupportFactory : DelphiObject
+        public class ScreenRotationSupportFactory : ClassReference
         {
             public static ScreenRotationSupportFactory Instance;
 

@@ -33,7 +33,7 @@ namespace Garvezo.WindowsCE
         /// </summary>
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliant(false)]
-        public class ScreenRotationSupportExceptionFactory : DelphiObject
+        public class ScreenRotationSupportExceptionFactory : ClassReference
         {
             public ScreenRotationSupportExceptionFactory()
                 : base()

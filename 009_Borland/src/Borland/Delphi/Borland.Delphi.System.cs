@@ -10,16 +10,14 @@ namespace Borland.Delphi {
 /// <summary>
 /// Use the TClassHelperAttribute for declaring a class helper.
 /// </summary>
-[AttributeUsage(AttributeTargets.Class)]
-[TUnitNameAttribute("Borland.Delphi.System")]
-public class TClassHelperAttribute : Attribute {
+public partial class TClassHelperAttribute : Attribute {
 	/// <summary>
 	/// Each MetaClass records its instance type's handle. Instance is the shared metaclass used for
 	/// class-level calls.
 	/// </summary>
 	[CLSCompliant(false)]
 	[ComVisible(false)]
-	public class MetaClass : _Class {
+	public class MetaClass : ClassReference {
 		public MetaClass() { FInstanceTypeHandle = typeof(TClassHelperAttribute).TypeHandle; }
 		public static MetaClass Instance = new MetaClass();
 		public virtual object Create(Type AHelperFor) {
@@ -34,35 +32,18 @@ public class TClassHelperAttribute : Attribute {
 	private Type FHelperFor;
 	private Type FHelperIntf;
 
-	public TClassHelperAttribute(Type AHelperFor) { FHelperFor = AHelperFor; FHelperIntf = null; }
-
-	public TClassHelperAttribute(Type AHelperFor, Type AHelperIntf) { FHelperFor = AHelperFor; FHelperIntf = AHelperIntf; }
-
-	public Type HelperFor { get { return FHelperFor; } }
-
-	public Type HelperIntf { get { return FHelperIntf; } }
 }
 
 /// <summary>
 /// Array helper class.  This class includes Static methods.
 /// </summary>
-[TClassHelperAttribute(typeof(System.Array))]
-[ComVisible(false)]
-[TUnitNameAttribute("Borland.Delphi.System")]
-[CLSCompliant(false)]
-public class TArrayHelper: TClassHelperBase {
-	[TMethodAttribute(0x26)]
-	public static void Copy(System.Array Source, System.Array Destination, int Length) {
-		// Copies from index 0 of both arrays. Length must fit in each.
-		Array.Copy(Source, 0, Destination, 0, Length);
-	}
+public partial class TArrayHelper: TClassHelperBase {
 }
 
-[TUnitNameAttribute("Borland.Delphi.System")]
-public class TClassHelperBase {
+public partial class TClassHelperBase {
 	[CLSCompliant(false)]
 	[ComVisible(false)]
-	public class MetaClass : _Class {
+	public class MetaClass : ClassReference {
 		public MetaClass() { FInstanceTypeHandle = typeof(TClassHelperBase).TypeHandle; }
 		public static MetaClass Instance = new MetaClass();
 		public virtual object Create() {
@@ -71,14 +52,13 @@ public class TClassHelperBase {
 	}
 
 
-	public object FInstance;
 }
 [AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Method)]
 [TUnitNameAttribute("Borland.Delphi.System")]
-public class TMethodAttribute : Attribute {
+public partial class TMethodAttribute : Attribute {
 	[CLSCompliant(false)]
 	[ComVisible(false)]
-	public class MetaClass : _Class {
+	public class MetaClass : ClassReference {
 		public MetaClass() { FInstanceTypeHandle = typeof(TMethodAttribute).TypeHandle; }
 		public static MetaClass Instance = new MetaClass();
 		public virtual object Create(uint AValue) {
@@ -86,18 +66,11 @@ public class TMethodAttribute : Attribute {
 		}
 	}
 
-	private uint FValue;
-
-	public TMethodAttribute(uint AValue) { FValue = AValue; }
-
-	public uint Value { get { return FValue; } }
 }
-[AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
-[TUnitNameAttribute("Borland.Delphi.System")]
-public class TAliasTypeAttribute : Attribute {
+public partial class TAliasTypeAttribute : Attribute {
 	[CLSCompliant(false)]
 	[ComVisible(false)]
-	public class MetaClass : _Class {
+	public class MetaClass : ClassReference {
 		public MetaClass() { FInstanceTypeHandle = typeof(TAliasTypeAttribute).TypeHandle; }
 		public static MetaClass Instance = new MetaClass();
 		public virtual object Create(Type AAliasType) {
@@ -107,22 +80,14 @@ public class TAliasTypeAttribute : Attribute {
 
 	private Type FAliasType;
 
-	public TAliasTypeAttribute(Type AAliasType) { FAliasType = AAliasType; }
-
-	public Type AliasType { get { return FAliasType; } }
 }
-public class TClass : TAliasTypeBase {
+public partial class TClass : TAliasTypeBase {
 	public TClass() {}
-	/// <summary>
-	/// TClass is an alias type standing for _Class.
-	/// </summary>
-	public Type GetOriginalType() { return typeof(_Class); }
 }
-[TUnitNameAttribute("Borland.Delphi.System")]
-public class TAliasTypeBase {
+public partial class TAliasTypeBase {
 	[CLSCompliant(false)]
 	[ComVisible(false)]
-	public class MetaClass : _Class {
+	public class MetaClass : ClassReference {
 		public MetaClass() { FInstanceTypeHandle = typeof(TAliasTypeBase).TypeHandle; }
 		public static MetaClass Instance = new MetaClass();
 		public virtual object Create() {
@@ -138,10 +103,6 @@ public class TAliasTypeBase {
 	{
 		TObjectHelper.Free(this);
 	}
-	public _Class ClassType()
-	{
-		return TObjectHelper.ClassType(this);
-	}
 	[TMethodAttribute(0x04)]
 	public static string ClassName(MetaClass Self)
 	{
@@ -153,7 +114,7 @@ public class TAliasTypeBase {
 		return TObjectHelper.ClassNameIs(Self, Name);
 	}
 	[TMethodAttribute(0x04)]
-	public static _Class ClassParent(MetaClass Self)
+	public static ClassReference ClassParent(MetaClass Self)
 	{
 		return TObjectHelper.ClassParent(Self);
 	}
@@ -162,12 +123,8 @@ public class TAliasTypeBase {
 	{
 		return TObjectHelper.ClassInfo(Self);
 	}
-	public static bool Equals(object AObj1, object AObj2)
-	{
-		return TObjectHelper.Equals(AObj1, AObj2);
-	}
 	[TMethodAttribute(0x04)]
-	public static bool InheritsFrom(MetaClass Self, _Class AClass)
+	public static bool InheritsFrom(MetaClass Self, ClassReference AClass)
 	{
 		return TObjectHelper.InheritsFrom(Self, AClass);
 	}
@@ -181,24 +138,12 @@ public class TAliasTypeBase {
 	{
 		return TObjectHelper.MethodName(Self, ACode);
 	}
-	public object FieldAddress([In] string AName)
-	{
-		return TObjectHelper.FieldAddress(this, AName);
-	}
-	public void Dispatch(ref object Message)
-	{
-		TObjectHelper.Dispatch(this, ref Message);
-	}
 }
 
 /// <summary>
 /// Object Helper class.  This class includes Static methods.
 /// </summary>
-[CLSCompliant(false)]
-[TClassHelperAttribute(typeof(System.Object))]
-[ComVisible(false)]
-[TUnitNameAttribute("Borland.Delphi.System")]
-public class TObjectHelper: TClassHelperBase {
+public partial class TObjectHelper: TClassHelperBase {
 	[TMethodAttribute(32)]
 	public static void Free(object Self)
 	{
@@ -214,13 +159,8 @@ public class TObjectHelper: TClassHelperBase {
 			Borland.Delphi.Units.System.VCLFreeNotify(Self);
 		((IDisposable)Self).Dispose();
 	}
-	[TMethodAttribute(32)]
-	public static _Class ClassType(object Self)
-	{
-		return Borland.Delphi.Units.System.ClassType(ClassInfo(Borland.Delphi.Units.System.ObjectBinder(Self)).TypeHandle);
-	}
 	[TMethodAttribute(36)]
-	public static string ClassName(_Class Self)
+	public static string ClassName(ClassReference Self)
 	{
 		var clType = Self.InstanceType();
 		string result = clType.Name;
@@ -229,29 +169,13 @@ public class TObjectHelper: TClassHelperBase {
 		if (Borland.Delphi.Units.System.TraditionalClassNames) {
 		    if (clType.Equals(typeof(Object))) result = "TObject"; else {
 		        if (clType.Equals(typeof(global::System.Guid))) result = "TGUID"; else {
-		            if (clType.Equals( typeof(_Class) )) result = "TClass";
+		            if (clType.Equals( typeof(ClassReference) )) result = "TClass";
 				}
 			}
 			if (Borland.Delphi.Units.System.VCLGetClassName != null)
 				result = Borland.Delphi.Units.System.VCLGetClassName(clType, result);
 		}
 		return result;
-	}
-	[TMethodAttribute(36)]
-	public static bool ClassNameIs(_Class Self, [In] string Name)
-	{
-		// Case-insensitive, so "tobject" matches "TObject" when traditional names are on.
-		return String.Compare(ClassName(Self), Name, true) == 0;
-	}
-	[TMethodAttribute(36)]
-	public static _Class ClassParent(_Class Self)
-	{
-		return Self.ClassParent();
-	}
-	[TMethodAttribute(36)]
-	public static Type ClassInfo(_Class Self)
-	{
-		return Self.InstanceType();
 	}
 	[TMethodAttribute(38)]
 	public static bool Equals(object AObj1, object AObj2)
@@ -260,138 +184,6 @@ public class TObjectHelper: TClassHelperBase {
 			return AObj1.Equals(AObj2);
 		// Both null gives true; exactly one null gives false.
 		return ((AObj1 != null || AObj2 != null ? 0 : 1) != 0 ? true : false);
-	}
-	[TMethodAttribute(36)]
-	public static bool InheritsFrom(_Class Self, _Class AClass)
-	{
-		bool result = false;
-		// A null on either side yields false rather than throwing. IsAssignableFrom makes a class
-		// inherit from itself and from interfaces it implements.
-		if (Self != null && AClass != null)
-		{
-			Type TypeS = ClassInfo(Self);
-			Type TypeCls = ClassInfo(AClass);
-			result = TypeCls.IsAssignableFrom(TypeS);
-		}
-		return result;
-	}
-	[TMethodAttribute(36)]
-	public static MemberInfo MethodAddress(_Class Self, [In] string AName)
-	{
-		MemberInfo result = null;
-		// The proxy support gets the first try. Reflection is the fallback and finds instance
-		// methods only, public or not. A null or empty name gives null.
-		if (Borland.Delphi.Units.System.ProxySystemSupport == null || !Borland.Delphi.Units.System.ProxySystemSupport.GetMethodAddress(Self, AName, out result))
-			result = ((AName != null ? AName.Length : 0) <= 0 ? null : Self.InstanceType().GetMethod(AName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.InvokeMethod));
-		return result;
-	}
-	[TMethodAttribute(36)]
-	public static string MethodName(_Class Self, MemberInfo ACode)
-	{
-		if (ACode == null || Borland.Delphi.Units.System.StrPos(ACode.Name, "") == 0)
-			return "";
-		// Empty unless the method is declared on Self's type or one of its ancestors.
-		if ((ACode.DeclaringType == null) || (!ACode.DeclaringType.Equals(ClassInfo(Self)) && !ACode.DeclaringType.IsAssignableFrom(ClassInfo(Self))))
-			return "";
-		return ACode.Name;
-	}
-	[TMethodAttribute(32)]
-	public static object FieldAddress(object Self, [In] string AName)
-	{
-		// Returns the FieldInfo, not the field's value. Null or empty names give null. Self must
-		// be non-null.
-		return ((System.String)(AName??"")).Length > 0 ? Self.GetType().GetField(AName) : (object)null;
-	}
-	[TMethodAttribute(32)]
-	public static void Dispatch(object Self, ref object Message)
-	{
-		// Delivers a message to the first handler for its ID found walking from the runtime type
-		// toward System.Object, so a derived handler hides a base one. The default handler is only
-		// used when no type in the chain handles the ID.
-		int messageID = Borland.Delphi.Units.System.GetMessageID(Message);
-		Type messageType = Self.GetType();
-		MethodInfo defaultMethod = null;
-		object[] arguments = new object[] {null};
-		while (messageType != null)
-		{
-			// MessageMaps
-			if (Borland.Delphi.Units.System.MethodMaps == null)
-				Borland.Delphi.Units.System.MethodMaps = new Hashtable();
-			// One TIDLessDispatch per type, cached by type handle and built on first dispatch, so
-			// later messages to the same type reuse the map.
-			TIDLessDispatch maps = (TIDLessDispatch)Borland.Delphi.Units.System.MethodMaps[messageType.TypeHandle];
-			if (maps == null)
-			{
-				maps = new TIDLessDispatch(messageType);
-				Borland.Delphi.Units.System.MethodMaps[messageType.TypeHandle] = maps;
-			}
-
-			MethodInfo method = maps[messageID];
-			if (method != null)
-			{
-				// A by-ref handler parameter reports its type as T&. Unwrapping it lets the
-				// instance test below compare against T.
-				Type paramType = method.GetParameters()[0].ParameterType;
-				if (paramType.IsByRef)
-					paramType = paramType.GetElementType();
-				bool change = false;
-				if (paramType.IsInstanceOfType(Message))
-					arguments[0] = Message;
-				else
-				{
-					change = true;
-					// A message of another type is converted with invariant culture. Conversion
-					// failure throws before the handler runs.
-					arguments[0] = Convert.ChangeType(Message, paramType, NumberFormatInfo.InvariantInfo);
-				}
-				try {
-					method.Invoke(Self, arguments);
-				}
-				catch (Exception ex)
-				{
-					// ExceptObject keeps the outer exception. The rethrown one is the innermost
-					// cause, so callers see the handler's own exception, not the reflection
-					// wrapper.
-					Borland.Delphi.Units.System.ExceptObject = ex;
-					Exception ex2 = ex;
-					while (ex2 is TargetInvocationException && ((TargetInvocationException)ex2).InnerException != null)
-						ex2 = ((TargetInvocationException)ex2).InnerException;
-					throw ex2;
-				}
-
-				// A converted argument is not copied back, so the caller's Message keeps its
-				// original object and type.
-				if (change)
-					return;
-
-				Message = arguments[0];
-				return;
-			}
-			else
-			if (defaultMethod == null)
-				defaultMethod = maps.Default;
-
-			messageType = messageType.BaseType;
-		}
-
-		// The default handler always gets the unconverted message, and its by-ref result is copied
-		// back.
-		if (defaultMethod != null)
-		{
-			arguments[0] = Message;
-			try {
-				defaultMethod.Invoke(Self, arguments);
-			}
-			catch (Exception ex)
-			{
-				Borland.Delphi.Units.System.ExceptObject = ex;
-				Exception ex2 = ex;
-				while (ex2 is TargetInvocationException && ((TargetInvocationException)ex2).InnerException != null)
-					ex2 = ((TargetInvocationException)ex2).InnerException;
-				throw ex2;
-			}
-			Message = arguments[0];
-		}
 	}
 
 
@@ -407,43 +199,17 @@ public class TObjectHelper: TClassHelperBase {
 	{
 		Dispatch(FInstance, ref AMessage);
 	}
-	[TMethodAttribute(0x81)]
-	public object FieldAddress([In] string AName)
-	{
-		return FieldAddress(FInstance, AName);
-	}
-	[TMethodAttribute(0x81)]
-	public _Class ClassType()
-	{
-		return ClassType(FInstance);
-	}
-	[TMethodAttribute(0x81)]
-	public void Free()
-	{
-		TObjectHelper.Free(FInstance);
-	}
 }
 
-[CLSCompliant(false)]
-[ComVisible(false)]
-[TClassHelperAttribute(typeof(System.Runtime.CompilerServices.RuntimeHelpers))]
-[TUnitNameAttribute("Borland.Delphi.System")]
-public class TRuntimeHelpersHelper : TClassHelperBase {
-	[TMethodAttribute(38)]
-	public static void RunClassConstructor(RuntimeTypeHandle AType)
-	{
-		Type.GetTypeFromHandle(AType);
-	}
+public partial class TRuntimeHelpersHelper : TClassHelperBase {
 }
 
 
 
-[System.AttributeUsage(System.AttributeTargets.Method, AllowMultiple = false)]
-[Borland.Delphi.TUnitName("Borland.Delphi.System")]
-public class MessageMethodAttribute : System.Attribute {
+public partial class MessageMethodAttribute : System.Attribute {
 	[CLSCompliant(false)]
 	[ComVisible(false)]
-	public class MetaClass : _Class {
+	public class MetaClass : ClassReference {
 		public MetaClass() { FInstanceTypeHandle = typeof(MessageMethodAttribute).TypeHandle; }
 		public static MetaClass Instance = new MetaClass();
 		public virtual object Create(int AID) {
@@ -455,19 +221,15 @@ public class MessageMethodAttribute : System.Attribute {
 	/// Message ID the dispatcher matches against the ID read from a message.
 	/// </summary>
 	internal int FID;
-	public MessageMethodAttribute(int AID) { FID = AID; }
-	public int ID { get { return FID; } }
 }
 
 /// <summary>
 /// Identifies the unit name for this type.
 /// </summary>
-[AttributeUsage(AttributeTargets.Class, AllowMultiple=false)]
-[TUnitName("Borland.Delphi.System")]
-public class TUnitNameAttribute : System.Attribute {
+public partial class TUnitNameAttribute : System.Attribute {
 	[CLSCompliant(false)]
 	[ComVisible(false)]
-	public class MetaClass : _Class {
+	public class MetaClass : ClassReference {
 		public MetaClass() { FInstanceTypeHandle = typeof(TUnitNameAttribute).TypeHandle; }
 		public static MetaClass Instance = new MetaClass();
 		public virtual object Create(string AName) {
@@ -475,17 +237,12 @@ public class TUnitNameAttribute : System.Attribute {
 		}
 	}
 
-	internal string FUnitName;
-	public TUnitNameAttribute(string AName) { FUnitName = AName; }
-	public string UnitName { get { return FUnitName; } }
 }
 
-[AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Module, AllowMultiple = true)]
-[TUnitName("Borland.Delphi.System")]
-public class RuntimeRequiredAttribute : System.Attribute {
+public partial class RuntimeRequiredAttribute : System.Attribute {
 	[CLSCompliant(false)]
 	[ComVisible(false)]
-	public class MetaClass : _Class {
+	public class MetaClass : ClassReference {
 		public MetaClass() { FInstanceTypeHandle = typeof(RuntimeRequiredAttribute).TypeHandle; }
 		public static MetaClass Instance = new MetaClass();
 		public virtual object Create(Type AType) {
@@ -493,7 +250,6 @@ public class RuntimeRequiredAttribute : System.Attribute {
 		}
 	}
 
-	public RuntimeRequiredAttribute(Type AType) { }
 }
 
 }

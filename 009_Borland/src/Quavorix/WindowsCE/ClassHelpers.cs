@@ -18,7 +18,7 @@ namespace Quavorix.WindowsCE {
 	[CLSCompliant(false)]
 	[TUnitName("Quavorix.WindowsCE.ClassHelpers")]
 	[ComVisible(false)]
-	public class ControlHelper : TClassHelperBase
+	public partial class ControlHelper : TClassHelperBase
 	{
 		[TMethod(TMethodKind.Static)]
 		public static String get_Name(Control Self)
@@ -166,10 +166,10 @@ namespace Borland.Delphi
 
 	[TUnitName("Borland.Delphi.System")]
 	[AttributeUsage(AttributeTargets.Field)]
-	public class TResourceKeyStringAttribute : Attribute
+	public partial class TResourceKeyStringAttribute : Attribute
 	{
 		[ComVisible(false), CLSCompliant(false)]
-		public class Meta : TClass
+		public class Meta : ClassReference
 		{
 			public Meta()
 			{

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using Borland.Delphi.Constants;
 using Microsoft.WindowsCE.Forms;
 using Quavorix.WindowsCE.Units;
 
@@ -12,11 +11,7 @@ namespace Quavorix.WindowsCE
 {
     #region TFormHelper
 
-    [ComVisible(false)]
-    [CLSCompliant(false)]
-	[TUnitName("Quavorix.WindowsCE.ClassHelpers")]
-	[TClassHelper(typeof(Form))]
-	public class FormHelper : TClassHelperBase
+	public partial class FormHelper : TClassHelperBase
 	{
 		/// <summary>
 		/// Always (-1, -1), whatever was set, because the setter keeps nothing.

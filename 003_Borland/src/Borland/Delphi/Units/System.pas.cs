@@ -9,33 +9,17 @@ using System.Resources;
 using System.Security;
 namespace Borland.Delphi.Units
 {
-	public sealed class System
+	public sealed partial class System
 	{
-		public static global::System.Text.Encoding AnsiEncoding;
 		/// <summary>
 		/// Row 0 holds month lengths for a common year, row 1 for a leap year; only February
 		/// differs (28 against 29).
 		/// </summary>
 		public static readonly ushort[][] MonthDays;
 
-		[TResourceKeyString]
-		public const string SInvalidFormatString = "Borland.Delphi.System:SInvalidFormatString";
-
-		public static int RandSeed;
 		public static object bz;
 		[ThreadStatic]
 		public static object ca;
-		public static TVCLFreeNotify VCLFreeNotify;
-		public static TVCLGetClassName VCLGetClassName;
-		public static TVCLInitLocaleOverride VCLInitLocaleOverride;
-		public static bool TraditionalClassNames;
-		public static IProxySystemSupport ProxySystemSupport;
-		internal static Hashtable ResourceManagers;
-		internal static Thread LMainThread;
-		internal static int LastRandSeed;
-		internal static Hashtable MetaTypeMap;
-		internal static Hashtable MethodMaps;
-		internal static _FinalizeHandler OnProcessExit;
 		static System()
 		{
 			MonthDays = new ushort[2][] {new ushort[] {31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31}, new ushort[] {31, 29, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31}};
@@ -384,47 +368,25 @@ namespace Borland.Delphi.Units
 			}
 		}
 
-		internal static void InitMetaTypeMap()
+		public static ClassReference GetTClass(RuntimeTypeHandle ATypeHandle)
 		{
-			if ((MetaTypeMap == null))
-			{
-				MetaTypeMap = new Hashtable();
-			}
-		}
-
-		/// <summary>
-		/// Copy-on-write as in LoadResString; the first entry stored for a handle wins.
-		/// </summary>
-		internal static void AddtoMetaTypeMap(RuntimeTypeHandle ATypeHandle, object AClass)
-		{
-			Hashtable LTable;
-			LTable = (MetaTypeMap.Clone() as Hashtable);
-			if (!LTable.Contains(ATypeHandle))
-			{
-				LTable.Add(ATypeHandle, AClass);
-			}
-			MetaTypeMap = LTable;
-		}
-
-		public static b GetTClass(RuntimeTypeHandle ATypeHandle)
-		{
-			b GetTClassRet;
+			ClassReference GetTClassRet;
 			Type LInstanceType;
 			Type LType;
 			ConstructorInfo LConstructor;
 			InitMetaTypeMap();
-			GetTClassRet = (MetaTypeMap[ATypeHandle] as b);
+			GetTClassRet = (MetaTypeMap[ATypeHandle] as ClassReference);
 			if ((GetTClassRet == null))
 			{
 				LInstanceType = Type.GetTypeFromHandle(ATypeHandle);
 				LType = LInstanceType;
-				if (!LType.IsSubclassOf(typeof(b)))
+				if (!LType.IsSubclassOf(typeof(ClassReference)))
 				{
 					LType = LType.GetNestedType(string.Concat("@Meta", LType.Name), BindingFlags.NonPublic | BindingFlags.Public);
 				}
 				if ((LType != null))
 				{
-					GetTClassRet = (LType.GetField("@Instance").GetValue(null) as b);
+					GetTClassRet = (LType.GetField("@Instance").GetValue(null) as ClassReference);
 				}
 				else
 				{
@@ -432,19 +394,19 @@ namespace Borland.Delphi.Units
 					if ((LType != null))
 					{
 						LType = (GetTClass(LType.TypeHandle)).GetType();
-						if ((LType.IsSubclassOf(typeof(b))))
+						if ((LType.IsSubclassOf(typeof(ClassReference))))
 						{
 							LConstructor = LType.GetConstructor(Type.EmptyTypes);
 							if ((LConstructor != null))
 							{
-								GetTClassRet = (LConstructor.Invoke(null) as b);
+								GetTClassRet = (LConstructor.Invoke(null) as ClassReference);
 								GetTClassRet.SetInstanceType(ATypeHandle);
 							}
 						}
 					}
 					if ((GetTClassRet == null))
 					{
-						GetTClassRet = new b(ATypeHandle);
+						GetTClassRet = new ClassReference(ATypeHandle);
 					}
 				}
 				AddtoMetaTypeMap(ATypeHandle, GetTClassRet);
@@ -452,16 +414,16 @@ namespace Borland.Delphi.Units
 			return GetTClassRet;
 		}
 
-		public static b GetClassOf(object Obj)
+		public static ClassReference GetClassOf(object Obj)
 		{
-			b GetClassOfRet;
+			ClassReference GetClassOfRet;
 			if ((Obj == null))
 			{
 				GetClassOfRet = null;
 			}
-			else if ((Obj is b))
+			else if ((Obj is ClassReference))
 			{
-				GetClassOfRet = (Obj as b);
+				GetClassOfRet = (Obj as ClassReference);
 			}
 			else
 			{
@@ -620,7 +582,7 @@ namespace Borland.Delphi.Units
 
 		public static void __InitializeUnit()
 		{
-			bz = new d();
+			bz = new ModuleInit();
 			// Encoding.Default is the system's current ANSI code page.
 			AnsiEncoding = Encoding.Default;
 			// Records the thread that ran this class's static constructor, which is the first

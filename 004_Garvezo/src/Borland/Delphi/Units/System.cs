@@ -11,66 +11,14 @@ using Borland.Delphi;
 
 namespace Borland.Delphi.Units
 {
-	public sealed class System
+	public sealed partial class System
 	{
-		public static Encoding AnsiEncoding;
-		public static readonly ushort[][] MonthDays;
 		public static int RandSeed;
 		public static object ModuleInitializer;
 		public static object ModuleState;
-		public static TVCLFreeNotify VCLFreeNotify;
-		public static TVCLGetClassName VCLGetClassName;
 		public static bool TraditionalClassNames;
 		public static IProxySystemSupport ProxySystemSupport;
-		internal static Hashtable ResourceManagers;
-		internal static Thread LMainThread;
 		internal static int LastRandSeed;
-		internal static Hashtable MetaTypeMap;
-		internal static Hashtable MethodMaps;
-		internal static _FinalizeHandler OnProcessExit;
-
-		static System()
-		{
-			// Row 0 is normal years and row 1 leap years; only February differs, 28 against 29.
-			MonthDays = new ushort[][]
-			{
-				new ushort[] { 31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 },
-				new ushort[] { 31, 29, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 }
-			};
-			RandSeed = 0;
-			TraditionalClassNames = false;
-			ProxySystemSupport = null;
-			LastRandSeed = -1;
-			InitUnit();
-		}
-
-		public static string GetResourceString (Type AType, string ID)
-		{
-			// Cache is created lazily on first lookup.
-			if (ResourceManagers == null)
-				ResourceManagers = new Hashtable();
-
-			Assembly Assembly = AType.Assembly;
-			ResourceManager RM = (ResourceManager) ResourceManagers[Assembly];
-			if (RM == null)
-			{
-				// Copy-on-write: readers keep the old table while a cloned one gains the entry,
-				// and the Contains check makes a duplicate add harmless.
-				RM = new ResourceManager("_ResourceStrings", Assembly);
-				Hashtable ht = (Hashtable) ResourceManagers.Clone();
-				if (!ht.Contains(Assembly))
-					ht.Add(Assembly, RM);
-				ResourceManagers = ht;
-			}
-
-			return RM.GetString(ID);
-		}
-
-		internal static void InitMetaTypeMap ()
-		{
-			if (MetaTypeMap == null)
-				MetaTypeMap = new Hashtable();
-		}
 
 		internal static void AddtoMetaTypeMap(RuntimeTypeHandle ATypeHandle, object AClass)
 		{
@@ -83,10 +31,10 @@ namespace Borland.Delphi.Units
 		}
 
 
-		public static TClass GetMetaType (RuntimeTypeHandle ATypeHandle)
+		public static ClassReference GetMetaType (RuntimeTypeHandle ATypeHandle)
 		{
 			InitMetaTypeMap();
-			TClass M = MetaTypeMap[ATypeHandle] as TClass;
+			ClassReference M = MetaTypeMap[ATypeHandle] as ClassReference;
 			if (M != null)
 				return M;
 
@@ -95,10 +43,10 @@ namespace Borland.Delphi.Units
 			MT = TT;
 			// Non-metaclass types look for a nested "@Meta<Name>" type holding an "@Instance"
 			// field.
-			if (!MT.IsSubclassOf(typeof(TClass)))
+			if (!MT.IsSubclassOf(typeof(ClassReference)))
 				MT = MT.GetNestedType("@Meta"+MT.Name, BindingFlags.Public | BindingFlags.NonPublic);
 			if (MT != null)
-				M = MT.GetField("@Instance").GetValue(null) as TClass;
+				M = MT.GetField("@Instance").GetValue(null) as ClassReference;
 			else
 			{
 				// With no nested metaclass, reuses the base type's metaclass type, recursing up to
@@ -106,14 +54,14 @@ namespace Borland.Delphi.Units
 				MT = TT.BaseType;
 				if (MT != null)
 				{
-					TClass O = GetMetaType(MT.TypeHandle);
+					ClassReference O = GetMetaType(MT.TypeHandle);
 					MT = O.GetType();
-					if (MT.IsSubclassOf(typeof(TClass)))
+					if (MT.IsSubclassOf(typeof(ClassReference)))
 					{
 						ConstructorInfo C = MT.GetConstructor(new Type[0]);
 						if (C != null)
 						{
-							M = C.Invoke(null) as TClass;
+							M = C.Invoke(null) as ClassReference;
 							M.SetInstanceType(ATypeHandle);
 						}
 					}
@@ -121,7 +69,7 @@ namespace Borland.Delphi.Units
 				if (M == null)
 				{
 					// Plain TClass when no usable metaclass constructor exists.
-					M = new TClass(ATypeHandle);
+					M = new ClassReference(ATypeHandle);
 				}
 			}
 
@@ -130,52 +78,14 @@ namespace Borland.Delphi.Units
 		}
 
 
-		public static TClass TObject_ClassType(Object Obj)
+		public static ClassReference TObject_ClassType(Object Obj)
 		{
-			return Obj == null ? null : (Obj is TClass ? (TClass)Obj : GetMetaType(Obj.GetType().TypeHandle));
-		}
-
-		internal static int GetMessageID(Object Obj)
-		{
-			// Reads the first public field as an int; throws if there is none or its type is not
-			// int.
-			var typeInfo = Obj.GetType().GetFields()[0];
-			var result = (int)typeInfo.GetValue(Obj);
-			return result;
+			return Obj == null ? null : (Obj is ClassReference ? (ClassReference)Obj : GetMetaType(Obj.GetType().TypeHandle));
 		}
 
 		public static int Length ([In] string Dest)
 		{
 			return Dest == null ? 0 : Dest.Length;
-		}
-
-		/// <summary>
-		/// Ordinal char compare; null counts as empty. For "ab" against "abc" the shorter one sorts
-		/// first and gives -1.
-		/// </summary>
-		public static int CompareStrings ([In] string L, [In] string R)
-		{
-			char CL, CR;
-			int I;
-			int LL = Length(L), LR = Length(R);
-			for (I = 1; I <= LL && I <= LR; I++)
-			{
-				CL = L[I-1];
-				CR = R[I-1];
-				if (CL != CR)
-				{
-					if ((int) CL < (int) CR)
-						return -1;
-					else
-						return 1;
-				}
-			}
-			if (I <= LL)
-				return 1;
-			else if (I <= LR)
-				return -1;
-			else
-				return 0;
 		}
 
 

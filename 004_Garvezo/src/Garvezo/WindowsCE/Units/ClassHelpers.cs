@@ -6,17 +6,10 @@ namespace Garvezo.WindowsCE.Units
 	/// <summary>
 	/// Unit holding the shared resource key for unsupported-property messages.
 	/// </summary>
-	public sealed class ClassHelpers
+	public sealed partial class ClassHelpers
 	{
 		[TResourceKeyString]
 		public const string SNETCFDoesNotSupportReadingStringProperty = "Garvezo.WindowsCE.ClassHelpers:SNETCFDoesNotSupportReadingStringProperty";
-
-		static ClassHelpers()
-		{
-			// The runtime unit must be initialised before GetResourceString is used.
-			TRuntimeHelpersHelper.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-			InitUnit();
-		}
 
 		public static string NETCFDoesNotSupportReadingStringProperty([In] string PropertyName)
 		{

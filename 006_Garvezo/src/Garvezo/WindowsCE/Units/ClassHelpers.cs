@@ -5,10 +5,8 @@ using Borland.Delphi.Units;
 
 namespace Garvezo.WindowsCE.Units
 {
-    public sealed class ClassHelpers
+    public sealed partial class ClassHelpers
     {
-        [TResourceKeyString]
-        public const string SNETCFDoesNotSupportReadingStringProperty = "Garvezo.WindowsCE.ClassHelpers:SNETCFDoesNotSupportReadingStringProperty";
 
         static ClassHelpers()
         {
@@ -16,15 +14,6 @@ namespace Garvezo.WindowsCE.Units
             // resource lookup can rely on it.
             global::Borland.Delphi.TRuntimeHelpersHelper.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
             ClassHelpers_initialization();
-        }
-
-        public static string NETCFDoesNotSupportReadingStringProperty([In] string PropertyName)
-        {
-            string _NETCFDoesNotSupportReadingStringProperty_result = default(string);
-            // The resource key is resolved to text and PropertyName fills its format placeholder;
-            // a null name formats as empty text.
-            _NETCFDoesNotSupportReadingStringProperty_result = string.Format(global::Borland.Delphi.Units.System.cc(typeof(ClassHelpers), SNETCFDoesNotSupportReadingStringProperty), (object) PropertyName);
-            return _NETCFDoesNotSupportReadingStringProperty_result;
         }
 
         public static void ClassHelpers_initialization()

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System;
 namespace Garvezo.WindowsCE.Units
 {
-    public sealed class ClassHelpersEx
+    public sealed partial class ClassHelpersEx
     {
 
         /// <summary>
