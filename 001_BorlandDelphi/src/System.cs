@@ -184,7 +184,7 @@ namespace Quavorix.WindowsCE.Units {
     
     public static string NETCFDoesNotSupportReadingStringProperty([In] string PropertyName){
       string __result = default;
-      __result = String.Format(Borland.Delphi.Units.System.LoadResourceString(typeof(ClassHelpers), SNETCFDoesNotSupportReadingStringProperty), PropertyName);
+      __result = String.Format(Borland.Delphi.Units.System.LoadResString(typeof(ClassHelpers), SNETCFDoesNotSupportReadingStringProperty), PropertyName);
       return __result;
     }
     

@@ -75,7 +75,7 @@ namespace CFCopyFile
           }
           catch(Exception Entry)
           {
-            Borland.Delphi.Units.System.bv = Entry;
+            Borland.Delphi.Units.System.ThreadException = Entry;
             // An existing target is deleted and the file sent again; other exceptions are
             // swallowed, and the result stays true.
             if(Entry is FileExistsException)
@@ -84,7 +84,7 @@ namespace CFCopyFile
               aDeviceInfo.Server.SendFile(FSrcFileName, FDestFileName,
                 lAction, lAttribute, null);
             }
-            Borland.Delphi.Units.System.bv = null;
+            Borland.Delphi.Units.System.ThreadException = null;
       }}}
       return RResult;
     }

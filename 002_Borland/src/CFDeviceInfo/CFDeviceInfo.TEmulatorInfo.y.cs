@@ -41,7 +41,7 @@ namespace CFDeviceInfo
         {
           IPlatform lPlatform = lPlatforms.Current as IPlatform;
           // Filters platforms on their UserListed property compared with "no".
-          if(Borland.Delphi.Units.System.cg(
+          if(Borland.Delphi.Units.System.CompareStrings(
             ((INode)lPlatform).FindProperty("UserListed"), "no") != 0)
           {
             string[] lPropertyNames = new string[] { "CurrentStartup" };
@@ -51,7 +51,7 @@ namespace CFDeviceInfo
             while(VarsForLoop.MoveNext())
             {
               IDevice lDevice = VarsForLoop.Current as IDevice;
-              if(Borland.Delphi.Units.System.cg(((INode)lDevice).Name,
+              if(Borland.Delphi.Units.System.CompareStrings(((INode)lDevice).Name,
                 aDeviceName) == 0)
               {
                 // Transports and Startups come from the data store and are later passed to the
@@ -59,28 +59,28 @@ namespace CFDeviceInfo
                 aDeviceInfo.Device = lDevice;
                 aDeviceInfo.Transports = lDataStore.Transports;
                 aDeviceInfo.Startups = lDataStore.Startups;
-                Borland.Delphi.Units.System.bv = null;
+                Borland.Delphi.Units.System.ThreadException = null;
                 return;
           }}}
         }
         // Reached only when no platform yields a match; it is thrown inside the try, so the catch
         // below handles it as well.
         throw new CFDeployException(
-          Borland.Delphi.Units.System.bw(
+          Borland.Delphi.Units.System.LoadResString(
           typeof(CFDeviceInfo.Units.CFDeviceInfo),
           "CFDeviceInfo:StrCouldntLocateSpec"));
       }
       catch(Exception Entry)
       {
-        Borland.Delphi.Units.System.bv = Entry;
+        Borland.Delphi.Units.System.ThreadException = Entry;
         // A missing data store becomes a generic Exception. Every other exception, including the
         // not-found one above, is not rethrown, and aDeviceInfo is left with a null Device.
         if(Entry is MissingDataStoreException)
           throw new Exception(
             "Unable to locate datastore. You need Visual Studio 2003 installed to be able to use this deployment type");
         // The class name is computed and its result discarded.
-        TObjectHelper.ClassName(Borland.Delphi.Units.System.ca(Entry));
-        Borland.Delphi.Units.System.bv = null;
+        TObjectHelper.ClassName(Borland.Delphi.Units.System.GetClassOf(Entry));
+        Borland.Delphi.Units.System.ThreadException = null;
     }}
 
     public void Free() => TObjectHelper.Free(this);

@@ -336,7 +336,7 @@ namespace RPNCalculatorModelUnit
 			// An empty X register reads as zero, so arithmetic on a cleared or fully dropped stack
 			// uses 0 as the left operand. Any other text goes to double.Parse, which throws on
 			// text it cannot parse.
-			if (global::Borland.Delphi.Units.System.CompareWideStrings(StackX, "") == 0)
+			if (global::Borland.Delphi.Units.System.CompareStrings(StackX, "") == 0)
 			{
 				result = 0;
 			}

@@ -145,7 +145,7 @@ public static void Dispatch(Object Self, ref Object Message)
       }
       catch (Exception vErr) 
       { 
-        Borland.Delphi.Units.System.bv = vErr;
+        Borland.Delphi.Units.System.ThreadException = vErr;
         verrException = vErr;
         while (verrException is System.Reflection.TargetInvocationException  &&  verrException.InnerException != null) verrException = ((System.Reflection.TargetInvocationException)verrException).InnerException;
         throw verrException; 
@@ -178,7 +178,7 @@ public static void Dispatch(Object Self, ref Object Message)
     }
     catch (Exception vErr) 
     { 
-      Borland.Delphi.Units.System.bv = vErr;
+      Borland.Delphi.Units.System.ThreadException = vErr;
       verrException = vErr;
       while (verrException is System.Reflection.TargetInvocationException  &&  verrException.InnerException != null) verrException = ((System.Reflection.TargetInvocationException)verrException).InnerException;
       throw verrException; 

@@ -46,7 +46,7 @@ namespace CFDeploy.Units
           }
         }
         else
-          throw new CFDeployException(Borland.Delphi.Units.System.bw(typeof(CFDeploy), StrIncorrectNumberOf));
+          throw new CFDeployException(Borland.Delphi.Units.System.LoadResString(typeof(CFDeploy), StrIncorrectNumberOf));
       }
     }
 

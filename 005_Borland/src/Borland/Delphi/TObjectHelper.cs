@@ -14,7 +14,7 @@ namespace Borland.Delphi
 		[TMethod(32u)]
 		public static Borland.Delphi.ClassReference ClassType(System.Object Self)
 		{
-			return Borland.Delphi.Units.System.bd(Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.Units.System.be(Self)).TypeHandle);		
+			return Borland.Delphi.Units.System.GetMetaClass(Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.Units.System.GetClassOf(Self)).TypeHandle);		
 		}
 		
 		/// <summary>Checks the case-insensitive class name</summary>
@@ -61,7 +61,7 @@ namespace Borland.Delphi
 		{
 			// The method must be declared on Self's type or on one of its ancestors; otherwise an
 			// empty string is returned.
-			if (ACode == null || Borland.Delphi.Units.System.bg(ACode.Name, "") == 0 || ACode.DeclaringType == null 
+			if (ACode == null || Borland.Delphi.Units.System.CompareStrings(ACode.Name, "") == 0 || ACode.DeclaringType == null 
 				|| (!ACode.DeclaringType.Equals(Borland.Delphi.TObjectHelper.ClassInfo(Self)) && !ACode.DeclaringType.IsAssignableFrom(Borland.Delphi.TObjectHelper.ClassInfo(Self))))
 				return "";
 			return ACode.Name;

@@ -17,7 +17,7 @@ namespace Borland.Delphi
         /// <summary>
         /// Returns false when AName is not found; ACode then holds no usable member.
         /// </summary>
-        bool GetMethodAddress([TAliasType(typeof(TClass))] TClass AClass, [In] string AName, out MemberInfo ACode);
+        bool GetMethodAddress([TAliasType(typeof(ClassReference))] ClassReference AClass, [In] string AName, out MemberInfo ACode);
     }
 
     public delegate void TVCLFreeNotify(object AInstance);

@@ -54,8 +54,8 @@ namespace Garvezo.WindowsCE
         {
             // Both events are bound through the helper for Self. UnhookTextBoxBase builds the same
             // pair of handlers to remove them.
-            TextBoxBase.GotFocus += new EventHandler(((InputPanelHelperEx)global::Borland.Delphi.Units.System.cd(Self, typeof(InputPanelHelperEx))).TextBox_GotFocus);
-            TextBoxBase.LostFocus += new EventHandler(((InputPanelHelperEx)global::Borland.Delphi.Units.System.cd(Self, typeof(InputPanelHelperEx))).TextBox_LostFocus);
+            TextBoxBase.GotFocus += new EventHandler(((InputPanelHelperEx)global::Borland.Delphi.Units.System.CreateClassHelper(Self, typeof(InputPanelHelperEx))).TextBox_GotFocus);
+            TextBoxBase.LostFocus += new EventHandler(((InputPanelHelperEx)global::Borland.Delphi.Units.System.CreateClassHelper(Self, typeof(InputPanelHelperEx))).TextBox_LostFocus);
         }
 
         [TMethod(32u)]
@@ -101,8 +101,8 @@ namespace Garvezo.WindowsCE
         [TMethod(32u)]
         public static void UnhookTextBoxBase(InputPanel Self, TextBoxBase TextBoxBase)
         {
-            TextBoxBase.GotFocus -= new EventHandler(((InputPanelHelperEx)global::Borland.Delphi.Units.System.cd(Self, typeof(InputPanelHelperEx))).TextBox_GotFocus);
-            TextBoxBase.LostFocus -= new EventHandler(((InputPanelHelperEx)global::Borland.Delphi.Units.System.cd(Self, typeof(InputPanelHelperEx))).TextBox_LostFocus);
+            TextBoxBase.GotFocus -= new EventHandler(((InputPanelHelperEx)global::Borland.Delphi.Units.System.CreateClassHelper(Self, typeof(InputPanelHelperEx))).TextBox_GotFocus);
+            TextBoxBase.LostFocus -= new EventHandler(((InputPanelHelperEx)global::Borland.Delphi.Units.System.CreateClassHelper(Self, typeof(InputPanelHelperEx))).TextBox_LostFocus);
         }
 
         [TMethod(32u)]

@@ -164,8 +164,6 @@ namespace Quavorix.WindowsCE {
 namespace Borland.Delphi
 {
 
-	[TUnitName("Borland.Delphi.System")]
-	[AttributeUsage(AttributeTargets.Field)]
 	public partial class TResourceKeyStringAttribute : Attribute
 	{
 		[ComVisible(false), CLSCompliant(false)]

@@ -54,7 +54,7 @@ public sealed class StrUtils
     {
         int I, LEnd, LLastCode;
         string Result = "";
-        if (Borland.Delphi.Units.System.WStrCmp(AText, "") != 0)
+        if (Borland.Delphi.Units.System.CompareStrings(AText, "") != 0)
         {
             // The first letter is kept upper-cased instead of coded; its code only seeds the
             // duplicate check.
@@ -100,7 +100,7 @@ public sealed class StrUtils
     public static bool SoundexSimilar([System.Runtime.InteropServices.InAttribute()] string AText, [System.Runtime.InteropServices.InAttribute()] string AOther, [System.Runtime.InteropServices.DefaultParameterValueAttribute(TSoundexLength.LengthFourCharacterCodes)] TSoundexLength ALength)
     {
         // An empty input gives an empty code, so two empty strings compare as similar.
-        bool Result = Borland.Delphi.Units.System.WStrCmp(Soundex(AText, ALength), Soundex(AOther, ALength)) == 0;
+        bool Result = Borland.Delphi.Units.System.CompareStrings(Soundex(AText, ALength), Soundex(AOther, ALength)) == 0;
         return Result;
     }
 

@@ -128,21 +128,21 @@ public sealed class SysUtils
     /// </summary>
     internal static void AdjustFormatProvider(System.Globalization.NumberFormatInfo AFormat, bool AdjustCurrencyFormat)
     {
-        if (Borland.Delphi.Units.System.WStrCmp(AFormat.CurrencyDecimalSeparator, DecimalSeparator) != 0)
+        if (Borland.Delphi.Units.System.CompareStrings(AFormat.CurrencyDecimalSeparator, DecimalSeparator) != 0)
             AFormat.CurrencyDecimalSeparator = DecimalSeparator;
 
-        if (Borland.Delphi.Units.System.WStrCmp(AFormat.CurrencyGroupSeparator, ThousandSeparator) != 0)
+        if (Borland.Delphi.Units.System.CompareStrings(AFormat.CurrencyGroupSeparator, ThousandSeparator) != 0)
             AFormat.CurrencyGroupSeparator = ThousandSeparator;
 
-        if (Borland.Delphi.Units.System.WStrCmp(AFormat.NumberDecimalSeparator, DecimalSeparator) != 0)
+        if (Borland.Delphi.Units.System.CompareStrings(AFormat.NumberDecimalSeparator, DecimalSeparator) != 0)
             AFormat.NumberDecimalSeparator = DecimalSeparator;
 
-        if (Borland.Delphi.Units.System.WStrCmp(AFormat.NumberGroupSeparator, ThousandSeparator) != 0)
+        if (Borland.Delphi.Units.System.CompareStrings(AFormat.NumberGroupSeparator, ThousandSeparator) != 0)
             AFormat.NumberGroupSeparator = ThousandSeparator;
 
         if (AdjustCurrencyFormat)
         {
-            if (Borland.Delphi.Units.System.WStrCmp(AFormat.CurrencySymbol, CurrencyString) != 0)
+            if (Borland.Delphi.Units.System.CompareStrings(AFormat.CurrencySymbol, CurrencyString) != 0)
                 AFormat.CurrencySymbol = CurrencyString;
 
             if (AFormat.CurrencyPositivePattern != CurrencyFormat)
@@ -582,7 +582,7 @@ public sealed class SysUtils
                 LEnd++;
                 do
                 {
-                    Borland.Delphi.Units.System.Include(ref LeadBytes, J, 32);
+                    Borland.Delphi.Units.System.SetInclude(ref LeadBytes, J, 32);
                     J++;
                 }
                 while(J != LEnd);
@@ -691,6 +691,20 @@ public sealed class SysUtils
         return Result;
     }
 
+    /// <summary>
+    /// True when a command-line parameter is the switch: '-' or '/' followed by Switch, case ignored.
+    /// </summary>
+    public static bool FindCmdLineSwitch([System.Runtime.InteropServices.InAttribute()] string Switch)
+    {
+        for (int I = 1; I <= Borland.Delphi.Units.System.ParamCount(); I++)
+        {
+            string S = Borland.Delphi.Units.System.ParamStr(I);
+            if (S.Length > 1 && (S[0] == '-' || S[0] == '/') && string.Compare(S.Substring(1), Switch, true) == 0)
+                return true;
+        }
+        return false;
+    }
+
     public static string IncludeTrailingPathDelimiter([System.Runtime.InteropServices.InAttribute()] string S)
     {
         string Result = S;
@@ -730,7 +744,7 @@ public sealed class SysUtils
     /// </summary>
     internal static System.Globalization.CultureInfo GetCultureFromLang([System.Runtime.InteropServices.InAttribute()] string Lang)
     {
-        if (Borland.Delphi.Units.System.WStrCmp(Lang, "") != 0)
+        if (Borland.Delphi.Units.System.CompareStrings(Lang, "") != 0)
         {
             int I, LEnd1, LEnd0;
             System.Globalization.CultureInfo[] CultureInfos;
@@ -818,7 +832,7 @@ public sealed class SysUtils
                                     V = SoftwareKey.GetValue(string.Empty);
                                 if ((V as string) != null)
                                 {
-                                    if (Borland.Delphi.Units.System.WStrCmp(V as string, "") != 0)
+                                    if (Borland.Delphi.Units.System.CompareStrings(V as string, "") != 0)
                                     {
                                         if (IsPackage)
                                             OverrideUICulture = GetCultureFromLang(V as string);
@@ -833,8 +847,8 @@ public sealed class SysUtils
                                             catch (System.Exception E)
                                             {
                                                 object Err = E is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException) E).WrappedException : E;
-                                                Borland.Delphi.Units.System.DelphiException = Err;
-                                                Borland.Delphi.Units.System.DelphiException = null;
+                                                Borland.Delphi.Units.System.ThreadException = Err;
+                                                Borland.Delphi.Units.System.ThreadException = null;
                                             }
                                         }
                                     }
@@ -851,13 +865,13 @@ public sealed class SysUtils
                     catch (System.Security.SecurityException E)
                     {
                         // A missing permission is swallowed, and the current UI culture is used.
-                        Borland.Delphi.Units.System.DelphiException = E;
-                        Borland.Delphi.Units.System.DelphiException = null;
+                        Borland.Delphi.Units.System.ThreadException = E;
+                        Borland.Delphi.Units.System.ThreadException = null;
                     }
                     catch (System.Exception E)
                     {
                         object Err = E is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException) E).WrappedException : E;
-                        Borland.Delphi.Units.System.DelphiException = Err;
+                        Borland.Delphi.Units.System.ThreadException = Err;
                         throw;
                     }
                 }
@@ -869,6 +883,21 @@ public sealed class SysUtils
             else if (!System.Threading.Thread.CurrentThread.CurrentUICulture.Equals(OverrideUICulture))
                 System.Threading.Thread.CurrentThread.CurrentUICulture = OverrideUICulture;
         }
+    }
+
+    static SysUtils()
+    {
+        // Like the other units, SysUtils initialises the units it uses first, then itself.
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysConst).TypeHandle);
+        // The unit's fixed arrays: months 1..12, days 1..7, and a 256-element set of lead bytes.
+        ShortMonthNames = new string[12];
+        LongMonthNames = new string[12];
+        ShortDayNames = new string[7];
+        LongDayNames = new string[7];
+        LeadBytes = new byte[32];
+        init();
     }
 
     public static void init()

@@ -14,7 +14,7 @@ namespace Garvezo.WindowsCE.Units
 		public static string NETCFDoesNotSupportReadingStringProperty([In] string PropertyName)
 		{
 			// The looked-up string is a format with a {0} slot for the property name.
-			string Result = string.Format(Borland.Delphi.Units.System.GetResourceString(typeof(ClassHelpers), SNETCFDoesNotSupportReadingStringProperty), PropertyName);
+			string Result = string.Format(Borland.Delphi.Units.System.LoadResString(typeof(ClassHelpers), SNETCFDoesNotSupportReadingStringProperty), PropertyName);
 			return Result;
 		}
 

@@ -91,7 +91,7 @@ namespace Borland.Delphi.Units
 
 		public static void InitProcess()
         {
-			InitObject = new TProcessObject();
+			InitObject = new ModuleInit();
 			AnsiEncoding = Encoding.Default;
 			LMainThread = Thread.CurrentThread;
         }
