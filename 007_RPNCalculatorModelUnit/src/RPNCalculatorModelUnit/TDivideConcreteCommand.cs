@@ -31,7 +31,7 @@ namespace RPNCalculatorModelUnit
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class DivideMeta : TConcreteCalculateCommand.aj
+        public class DivideMeta : TConcreteCalculateCommand.TConcreteCalculateCommandClass
         {
 
             static DivideMeta()
@@ -43,7 +43,7 @@ namespace RPNCalculatorModelUnit
             public DivideMeta()
             {
                 FInstanceTypeHandle = typeof(TDivideConcreteCommand).TypeHandle;
-                FClassParent = TConcreteCalculateCommand.aj.dd;
+                FClassParent = TConcreteCalculateCommand.TConcreteCalculateCommandClass.Instance;
             }
 
             public static DivideMeta DivideInstance;

@@ -32,7 +32,7 @@ namespace RPNCalculatorModelUnit
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class EnterMeta : TConcreteNewXCommand.ah
+        public class EnterMeta : TConcreteNewXCommand.TConcreteNewXCommandClass
         {
 
             static EnterMeta()
@@ -46,7 +46,7 @@ namespace RPNCalculatorModelUnit
             public EnterMeta()
             {
                 FInstanceTypeHandle = typeof(TEnterConcreteCommand).TypeHandle;
-                FClassParent = TConcreteNewXCommand.ah.db;
+                FClassParent = TConcreteNewXCommand.TConcreteNewXCommandClass.Instance;
             }
 
             public static EnterMeta EnterInstance;
