@@ -42,3 +42,71 @@ int GetModuleFileName(void *hModule, unsigned char *lpFilename, int nSize)
     }
     return (int)(len * 2);
 }
+
+/* The display of the device: ChangeDisplaySettingsEx. The angles the display can rotate to are
+   a setting, COREDLL_DISPLAY_ROTATIONS (degrees, comma separated; default "90,180,270"; "none"
+   for a display that does not rotate). The current orientation, in degrees, is kept in the file named
+   by COREDLL_DISPLAY_ORIENTATION_FILE (default /tmp/coredll-display-orientation). */
+#define CDS_TEST 2
+#define DM_DISPLAYORIENTATION 0x00800000
+#define DM_DISPLAYQUERYORIENTATION 0x01000000
+#define DISP_CHANGE_SUCCESSFUL 0
+#define DISP_CHANGE_BADMODE (-2)
+#define DISP_CHANGE_BADPARAM (-5)
+
+typedef struct {
+    unsigned short dmDeviceName[32];
+    short dmSpecVersion, dmDriverVersion, dmSize, dmDriverExtra;
+    int dmFields;
+    short dmOrientation, dmPaperSize, dmPaperLength, dmPaperWidth, dmScale, dmCopies,
+          dmDefaultSource, dmPrintQuality, dmColor, dmDuplex, dmYResolution, dmTTOption, dmCollate;
+    unsigned short dmFormName[32];
+    short dmLogPixels;
+    int dmBitsPerPel, dmPelsWidth, dmPelsHeight, dmDisplayFlags, dmDisplayFrequency,
+        dmDisplayOrientation;
+} DEVMODEW;
+
+/* DMDO_90 = 1, DMDO_180 = 2, DMDO_270 = 4; 0 for any other angle. */
+static int orientation_of(int degrees)
+{
+    return degrees == 90 ? 1 : degrees == 180 ? 2 : degrees == 270 ? 4 : 0;
+}
+
+static int supported_rotations(void)
+{
+    const char *s = getenv("COREDLL_DISPLAY_ROTATIONS");
+    int mask = 0;
+    char *end;
+    if (s == NULL) s = "90,180,270";
+    while (*s) {
+        long degrees = strtol(s, &end, 10);
+        if (end == s) { s++; continue; }
+        mask |= orientation_of((int)degrees);
+        s = end;
+    }
+    return mask;
+}
+
+int ChangeDisplaySettingsEx(const unsigned short *lpszDeviceName, DEVMODEW *lpDevMode, void *hwnd,
+                            int dwflags, void *lParam)
+{
+    const char *file = getenv("COREDLL_DISPLAY_ORIENTATION_FILE");
+    int angle;
+    FILE *f;
+    (void)lpszDeviceName; (void)hwnd; (void)lParam;
+    if (lpDevMode == NULL || lpDevMode->dmSize != (short)sizeof(DEVMODEW)) return DISP_CHANGE_BADPARAM;
+    if ((dwflags & CDS_TEST) && (lpDevMode->dmFields & DM_DISPLAYQUERYORIENTATION)) {
+        lpDevMode->dmDisplayOrientation = supported_rotations();
+        return DISP_CHANGE_SUCCESSFUL;
+    }
+    if (!(lpDevMode->dmFields & DM_DISPLAYORIENTATION)) return DISP_CHANGE_BADPARAM;
+    angle = lpDevMode->dmDisplayOrientation;
+    if (angle != 0 && (angle & supported_rotations()) != angle) return DISP_CHANGE_BADMODE;
+    if (angle != 0 && angle != 1 && angle != 2 && angle != 4) return DISP_CHANGE_BADMODE;
+    if (dwflags & CDS_TEST) return DISP_CHANGE_SUCCESSFUL;
+    f = fopen(file ? file : "/tmp/coredll-display-orientation", "w");
+    if (f == NULL) return DISP_CHANGE_BADPARAM;
+    fprintf(f, "%d\n", angle == 1 ? 90 : angle == 2 ? 180 : angle == 4 ? 270 : 0);
+    fclose(f);
+    return DISP_CHANGE_SUCCESSFUL;
+}

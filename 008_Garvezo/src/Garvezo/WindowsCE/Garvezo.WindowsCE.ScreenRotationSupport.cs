@@ -179,9 +179,9 @@ namespace Garvezo.WindowsCE
     /// <summary>
     /// Mirrors the native DEVMODE with 32-character names stored as separate Char fields.
     /// Marshal.SizeOf of this struct is what RotateScreen and CalculateRotationSupported put in
-    /// Size, so field order and types must not change.
+    /// Size, so field order and types must not change: it is laid out in order, with two-byte chars.
     /// </summary>
-    [StructLayout(LayoutKind.Auto)]
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
     internal struct DeviceMode 
     {
         public Char DeviceName0;
