@@ -12,7 +12,7 @@ namespace SIPFormUnit
     namespace Units
     {
         [Borland.Delphi.TUnitName("SIPFormUnit")]
-        public class SIPFormUnit
+        public partial class SIPFormUnit
         {
 
         }
@@ -290,7 +290,7 @@ namespace SIPFormUnit
 
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public class MetaSIPForm : a
+        public class MetaSIPForm : ClassReference
         {
             public static MetaSIPForm __instance = new MetaSIPForm();
 

@@ -5,7 +5,7 @@ using Garvezo.WindowsCE.Units;
 
 namespace SIPFormUnit.Units
 {
-    public sealed class SIPFormUnit
+    public sealed partial class SIPFormUnit
     {
         static SIPFormUnit()
         {
