@@ -39,7 +39,8 @@ namespace SoapServer
 		public static readonly Dictionary<string, double> PerDollar = new Dictionary<string, double>(StringComparer.OrdinalIgnoreCase)
 		{
 			{ "united states", 1.0 },
-			{ "euro", 0.92 },
+			{ "germany", 0.92 },
+			{ "france", 0.92 },
 			{ "united kingdom", 0.79 },
 			{ "japan", 151.0 },
 			{ "canada", 1.36 },
