@@ -14,7 +14,7 @@ using Borland.Delphi.Units;
 namespace CFDeviceInfo
 {
   [TUnitName("CFDeviceInfo")]
-  public class TEmulatorInfo
+  public partial class TEmulatorInfo
   {
     
     /// <summary>

@@ -9,7 +9,7 @@ namespace CFException {
 	
 
 		[Borland.Delphi.TUnitName(@"CFException")]
-		public class CFDeployException: System.Exception
+		public partial class CFDeployException: System.Exception
 		{
 			/// <summary>
 			/// Self picks the exception type the helper builds; Msg is a format string filled from

@@ -12,7 +12,7 @@ using Microsoft.VisualStudio.DeviceConnectivity;
 
 namespace CFStartProcess {
   [TUnitName("CFStartProcess")]
-  public class TStartProcess {
+  public partial class TStartProcess {
     /// <summary>
     /// Start a remote process.
     /// </summary>
@@ -42,7 +42,7 @@ namespace CFStartProcess {
         else {
           // A failed connection throws rather than returning false, so false only ever means there
           // was no device.
-          throw CFDeployException.CreateFmt(CFDeployException.eExceptChars.bs, "Unable to start %s process.", aFileName);
+          throw CFDeployException.CreateFmt(CFDeployException.ExceptionMetaclass.SharedInstance, "Unable to start %s process.", aFileName);
         }
       }
       

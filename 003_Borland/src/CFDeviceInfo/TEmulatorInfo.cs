@@ -11,7 +11,7 @@ using OpenNETCF.Desktop.Communication;
 namespace CFDeviceInfo
 {
 	[TUnitName("CFDeviceInfo")]
-	public class TEmulatorInfo
+	public partial class TEmulatorInfo
 	{
 		static TEmulatorInfo()
 		{

@@ -15,7 +15,7 @@ namespace CFException
 	/// it carries class-level helpers that forward to the Borland runtime.
 	/// </summary>
 	[TUnitName("CFException")]
-	public class CFDeployException : Exception
+	public partial class CFDeployException : Exception
 	{
 		static CFDeployException()
 		{

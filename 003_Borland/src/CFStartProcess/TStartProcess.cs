@@ -10,7 +10,7 @@ using CFStartProcess.Units;
 namespace CFStartProcess
 {
 	[TUnitName("CFStartProcess")]
-	public class TStartProcess
+	public partial class TStartProcess
 	{
 		static TStartProcess()
 		{

@@ -1,6 +1,6 @@
 namespace CFDeployTypes.Units
 {
-public sealed class CFDeployTypes
+public sealed partial class CFDeployTypes
 {
     internal static TCFDeployOptions FOptions;
     static CFDeployTypes()

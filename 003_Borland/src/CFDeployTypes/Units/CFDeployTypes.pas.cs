@@ -3,7 +3,7 @@ using Borland.Delphi;
 using Borland.Delphi.Units;
 namespace CFDeployTypes.Units
 {
-	public sealed class CFDeployTypes
+	public sealed partial class CFDeployTypes
 	{
 		static CFDeployTypes()
 		{
