@@ -83,10 +83,6 @@ namespace CFDeviceInfo
         Borland.Delphi.Units.System.ThreadException = null;
     }}
 
-    public void Free() => TObjectHelper.Free(this);
-
-    [return: TAliasType(typeof(ClassReference))]
-    public ClassReference ClassType() => TObjectHelper.ClassType(this);
     [TMethod(4)]
     public static string ClassName(y Self) => TObjectHelper.ClassName(Self);
     
@@ -113,15 +109,6 @@ namespace CFDeviceInfo
     [TMethod(4)]
     public static string MethodName(y Self, System.Reflection.MemberInfo
       ACode) => TObjectHelper.MethodName(Self, ACode);
-
-    public object FieldAddress(
-      [In] string AName) => TObjectHelper.FieldAddress(this, AName);
-    
-    public void Dispatch(ref object Message) => TObjectHelper.Dispatch(this,
-      ref Message);
-
-    static TEmulatorInfo() => RuntimeHelpers.RunClassConstructor(
-      typeof(CFDeviceInfo.Units.CFDeviceInfo).TypeHandle);
 
     [CLSCompliant(false)]
     [ComVisible(false)]

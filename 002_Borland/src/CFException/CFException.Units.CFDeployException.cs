@@ -41,17 +41,6 @@ namespace CFException {
 
 
 
-			public void Free()
-			{
-					Borland.Delphi.TObjectHelper.Free(this);
-			}
-
-			[return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.ClassReference))]
-			public Borland.Delphi.ClassReference ClassType()
-			{
-				return Borland.Delphi.TObjectHelper.ClassType(this);
-			}
-
 			[TMethod(4)] 
 			public static string ClassName(CFException.CFDeployException.ExceptionMetaclass Self)
 			{
@@ -100,28 +89,12 @@ namespace CFException {
 			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName) ;
 			}
 
-			public void Dispatch(ref object Message)
-			{
-			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
-			}
-			
 			/// <summary>
 			/// Touching this type first runs the class constructor of
 			/// CFException.Units.CFException, so that type's static setup is done before any
 			/// instance exists.
 			/// </summary>
 			static CFDeployException() { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(CFException.Units.CFException).TypeHandle); }
-			public CFDeployException()
-			{
-			}
-
-			public CFDeployException(string message) : base(message)
-			{
-			}
-
-			public CFDeployException(string message, System.Exception innerException) : base(message, innerException)
-			{
-			}
 
 
 			[System.CLSCompliantAttribute(false), System.Runtime.InteropServices.ComVisibleAttribute(false)]

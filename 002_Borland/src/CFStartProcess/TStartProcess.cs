@@ -60,11 +60,6 @@ namespace CFStartProcess {
       TObjectHelper.Free(this);
     }
 
-    [return: TAliasType(typeof(global::Borland.Delphi.ClassReference))]
-    public global::Borland.Delphi.ClassReference ClassType() {
-      return TObjectHelper.ClassType(this);
-    }
-
     [TMethod(TMethodKind.mkClassFunction)]
     public static string ClassName(ClassReference Self) {
       return TObjectHelper.ClassName(Self);

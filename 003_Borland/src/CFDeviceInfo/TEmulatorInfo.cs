@@ -10,7 +10,6 @@ using OpenNETCF.Desktop.Communication;
 // TEmulatorInfo class
 namespace CFDeviceInfo
 {
-	[TUnitName("CFDeviceInfo")]
 	public partial class TEmulatorInfo
 	{
 		static TEmulatorInfo()

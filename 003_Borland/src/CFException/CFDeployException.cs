@@ -14,14 +14,8 @@ namespace CFException
 	/// Deployment failures are reported through this type. Besides the three standard constructors,
 	/// it carries class-level helpers that forward to the Borland runtime.
 	/// </summary>
-	[TUnitName("CFException")]
 	public partial class CFDeployException : Exception
 	{
-		static CFDeployException()
-		{
-			// Runs the CFException unit initializer before anything in this class is used.
-			RuntimeHelpers.RunClassConstructor(typeof(global::CFException.Units.CFException).TypeHandle);
-		}
 
 		/// <summary>
 		/// Meta class for CFDeployException: one shared MetaInstance, and Create overloads that
@@ -153,11 +147,6 @@ namespace CFException
 		public static string MethodName(global::CFException.CFDeployException.MetaCFDeployException Self, MemberInfo ACode)
 		{
 			return global::Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-		}
-
-		public object FieldAddress([In] string AName)
-		{
-			return global::Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 		}
 
 		public void Dispatch(ref object Message)

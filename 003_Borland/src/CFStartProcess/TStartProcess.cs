@@ -9,14 +9,8 @@ using CFStartProcess.Units;
 // TStartProcess class
 namespace CFStartProcess
 {
-	[TUnitName("CFStartProcess")]
 	public partial class TStartProcess
 	{
-		static TStartProcess()
-		{
-			// Runs the CFStartProcess unit initializer before this class is used.
-			RuntimeHelpers.RunClassConstructor(typeof(global::CFStartProcess.Units.CFStartProcess).TypeHandle);
-		}
 
 		/// <summary>
 		/// Meta class holding the single MetaInstance and a Create that returns a new TStartProcess
@@ -66,14 +60,6 @@ namespace CFStartProcess
 			return Result;
 		}
 
-		/// <summary>
-		/// Free and the methods below only forward to TObjectHelper.
-		/// </summary>
-		public void Free()
-		{
-			global::Borland.Delphi.TObjectHelper.Free(this);
-		}
-
 		[return: TAliasType(typeof(global::Borland.Delphi.ClassReference))]
 		public global::Borland.Delphi.ClassReference ClassType()
 		{
@@ -121,16 +107,6 @@ namespace CFStartProcess
 		public static string MethodName(global::CFStartProcess.TStartProcess.MetaTStartProcess Self, MemberInfo ACode)
 		{
 			return global::Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-		}
-
-		public object FieldAddress([In] string AName)
-		{
-			return global::Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-		}
-
-		public void Dispatch(ref object Message)
-		{
-			global::Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
 		}
 
 		// Default constructor

@@ -3,12 +3,6 @@ namespace CFDeployTypes.Units
 public sealed partial class CFDeployTypes
 {
     internal static TCFDeployOptions FOptions;
-    static CFDeployTypes()
-    {
-        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-
-        init();
-    }
 
     /// <summary>
     /// Lazily creates one shared options instance. The check is not locked, so concurrent first
