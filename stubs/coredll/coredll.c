@@ -5,6 +5,7 @@
 #include <string.h>
 #include <strings.h>
 #include <limits.h>
+#include <unistd.h>
 
 /* The running program's file: the first command-line word that names a .exe (the assembly that
    Mono runs), else the process image. Written as UTF-16LE, as the device writes it; the result is
