@@ -73,6 +73,12 @@ static int orientation_of(int degrees)
     return degrees == 90 ? 1 : degrees == 180 ? 2 : degrees == 270 ? 4 : 0;
 }
 
+/* The angle in degrees of DMDO_0, DMDO_90, DMDO_180 or DMDO_270; -1 for any other value. */
+static int degrees_of(int orientation)
+{
+    return orientation == 0 ? 0 : orientation == 1 ? 90 : orientation == 2 ? 180 : orientation == 4 ? 270 : -1;
+}
+
 static int supported_rotations(void)
 {
     const char *s = getenv("COREDLL_DISPLAY_ROTATIONS");
@@ -102,12 +108,11 @@ int ChangeDisplaySettingsEx(const unsigned short *lpszDeviceName, DEVMODEW *lpDe
     }
     if (!(lpDevMode->dmFields & DM_DISPLAYORIENTATION)) return DISP_CHANGE_BADPARAM;
     angle = lpDevMode->dmDisplayOrientation;
-    if (angle != 0 && (angle & supported_rotations()) != angle) return DISP_CHANGE_BADMODE;
-    if (angle != 0 && angle != 1 && angle != 2 && angle != 4) return DISP_CHANGE_BADMODE;
+    if (degrees_of(angle) < 0 || (angle != 0 && !(angle & supported_rotations()))) return DISP_CHANGE_BADMODE;
     if (dwflags & CDS_TEST) return DISP_CHANGE_SUCCESSFUL;
     f = fopen(file ? file : "/tmp/coredll-display-orientation", "w");
     if (f == NULL) return DISP_CHANGE_BADPARAM;
-    fprintf(f, "%d\n", angle == 1 ? 90 : angle == 2 ? 180 : angle == 4 ? 270 : 0);
+    fprintf(f, "%d\n", degrees_of(angle));
     fclose(f);
     return DISP_CHANGE_SUCCESSFUL;
 }

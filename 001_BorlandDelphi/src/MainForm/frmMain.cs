@@ -116,8 +116,9 @@ namespace MainForm
 				lblResult.Text = String.Format("Unknown ISBN: {0}", ISBN);
 				return;
 			}
-			float Rate = new xmethods.CurrencyExchangeService().getRate("united states", tbCountry.Text.Trim());
-			lblResult.Text = String.Format("{0:0.00} US dollars\r\n{1:0.00} in {2} (rate {3})", Price, Price * Rate, tbCountry.Text.Trim(), Rate);
+			string Country = tbCountry.Text.Trim();
+			float Rate = new xmethods.CurrencyExchangeService().getRate("united states", Country);
+			lblResult.Text = String.Format("{0:0.00} US dollars\r\n{1:0.00} in {2} (rate {3})", Price, Price * Rate, Country, Rate);
 		}
 
 		static frmMain()
