@@ -79,8 +79,19 @@ public class CFDeployTests : IDisposable
 		{
 			var run = Run(device, "-cr", App, @"\Temp");
 			Assert.NotEqual(0, run.Item1);
-			Assert.Contains("Failed to copy file to deployment target", run.Item2);
+			Assert.Contains("Couldn't locate the specified device", run.Item2);
 		}
+	}
+
+	[Fact]
+	public void AFileThatCannotBeSentIsNotStarted()
+	{
+		Directory.CreateDirectory(Path.Combine(Store, Emulator));
+		File.WriteAllText(OnDevice("Temp"), "a file where the folder should be");
+		var run = Run(Emulator, "-cr", App, @"\Temp");
+		Assert.NotEqual(0, run.Item1);
+		Assert.Contains("Failed to copy file to deployment target", run.Item2);
+		Assert.False(File.Exists(OnDevice("processes.log")));
 	}
 
 	[Fact]

@@ -31,4 +31,22 @@ public class DotNetInfoAppTests
 			Assert.Equal(first, box.Text);
 		}
 	}
+
+	public class Probe
+	{
+		public class MetaProbe : Borland.Delphi.ClassReference
+		{
+			public static MetaProbe Instance = new MetaProbe();
+		}
+	}
+
+	[Fact]
+	public void AClassesOwnMetaclassIsFoundForAnObjectAHandleAndItself()
+	{
+		var meta = DotNetInfoApp::MainForm.frmMain.MetafrmMain.Instance;
+		using (var form = new DotNetInfoApp::MainForm.frmMain())
+			Assert.Same(meta, Borland.Delphi.Units.System.GetClassOf(form));
+		Assert.Same(meta, Borland.Delphi.Units.System.GetMetaType(typeof(DotNetInfoApp::MainForm.frmMain.MetafrmMain).TypeHandle));
+		Assert.Same(Probe.MetaProbe.Instance, Borland.Delphi.Units.System.GetMetaClass(typeof(Probe).TypeHandle));
+	}
 }

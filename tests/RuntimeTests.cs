@@ -53,6 +53,8 @@ public class RuntimeTests
 		Assert.Equal(0, code);
 		DelphiSystem.Val("12x", ref code);
 		Assert.Equal(3, code);
+		Assert.Equal(-255, DelphiSystem.Val("-$FF", ref code));
+		Assert.Equal(0, code);
 	}
 
 	[Fact]
@@ -65,5 +67,35 @@ public class RuntimeTests
 		Assert.True(TObjectHelper.InheritsFrom(argument, exception));
 		Assert.False(TObjectHelper.InheritsFrom(exception, argument));
 		Assert.Same(argument, TObjectHelper.ClassType(new ArgumentException()));
+	}
+
+	class Receiver
+	{
+		[MessageMethod(int.MaxValue)]
+		void Handle(ref long Message) { Message += 1; }
+	}
+
+	[Fact]
+	public void DispatchHandsAConvertedMessageBackInItsOwnType()
+	{
+		// An int message's ID is its type's first public field, int.MaxValue.
+		object message = 5;
+		TObjectHelper.Dispatch(new Receiver(), ref message);
+		Assert.Equal(6, message);
+	}
+
+	static bool UnitRan;
+
+	static class Unit
+	{
+		static Unit() { UnitRan = true; }
+	}
+
+	[Fact]
+	public void RunClassConstructorRunsTheUnitsInitialisation()
+	{
+		Assert.False(UnitRan);
+		TRuntimeHelpersHelper.RunClassConstructor(typeof(Unit).TypeHandle);
+		Assert.True(UnitRan);
 	}
 }

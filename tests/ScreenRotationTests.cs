@@ -86,4 +86,12 @@ public class ScreenRotationTests : IDisposable
 		Assert.Equal("ChangeDisplaySettingsEx failed with error code -2", e.Message);
 		Assert.Equal("", File.ReadAllText(StateFile));
 	}
+
+	[Fact]
+	public void ADisplayThatTurnsTo90And270ButNot180ListsBoth()
+	{
+		Display("90,270");
+		Assert.Equal(DisplayOrientations.DMDO_0 | DisplayOrientations.DMDO_90 | DisplayOrientations.DMDO_270,
+			ScreenRotationSupport.RotationsSupported(ScreenRotationSupport.ScreenRotationSupportFactory.Instance));
+	}
 }

@@ -91,12 +91,12 @@ namespace Borland.Delphi.Units {
         T = Type.GetTypeFromHandle(ATypeHandle);
         Type MetaType = T;
         if (!(MetaType.IsSubclassOf(typeof(ClassReference)))) {
-          // Types not derived from a keep their metaclass in a nested type named "@Meta" plus the
-          // type name, exposed through a static "@Instance" field.
-          MetaType = MetaType.GetNestedType(("@Meta" + MetaType.Name), BindingFlags.Public | BindingFlags.NonPublic);
+          // Types not derived from a keep their metaclass in a nested type named "Meta" plus the
+          // type name, exposed through a static "Instance" field.
+          MetaType = MetaType.GetNestedType(("Meta" + MetaType.Name), BindingFlags.Public | BindingFlags.NonPublic);
         }
-        if (MetaType!=null) {
-          C = MetaType.GetField("@Instance").GetValue(null) as ClassReference;
+        if (MetaType?.GetField("Instance")!=null) {
+          C = MetaType.GetField("Instance").GetValue(null) as ClassReference;
         } else {
           // With no nested metaclass, the base type's metaclass is reused. This recursion ends at
           // a type with no base type.

@@ -77,13 +77,15 @@ namespace CFCopyFile
           {
             Borland.Delphi.Units.System.ThreadException = Entry;
             // An existing target is deleted and the file sent again; other exceptions are
-            // swallowed, and the result stays true.
+            // swallowed, and the result is false.
             if(Entry is FileExistsException)
             {
               aDeviceInfo.Server.DeleteFile(FDestFileName);
               aDeviceInfo.Server.SendFile(FSrcFileName, FDestFileName,
                 lAction, lAttribute, null);
             }
+            else
+              RResult = false;
             Borland.Delphi.Units.System.ThreadException = null;
       }}}
       return RResult;

@@ -74,13 +74,14 @@ namespace CFDeviceInfo
       {
         Borland.Delphi.Units.System.ThreadException = Entry;
         // A missing data store becomes a generic Exception. Every other exception, including the
-        // not-found one above, is not rethrown, and aDeviceInfo is left with a null Device.
+        // not-found one above, is rethrown.
         if(Entry is MissingDataStoreException)
           throw new Exception(
             "Unable to locate datastore. You need Visual Studio 2003 installed to be able to use this deployment type");
         // The class name is computed and its result discarded.
         TObjectHelper.ClassName(Borland.Delphi.Units.System.GetClassOf(Entry));
         Borland.Delphi.Units.System.ThreadException = null;
+        throw;
     }}
 
     [TMethod(4)]

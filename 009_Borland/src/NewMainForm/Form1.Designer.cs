@@ -119,6 +119,8 @@ namespace NewMainForm
         protected void Form_Load_InitializeInputPanel(System.Object sender, System.EventArgs e)
         {
             FInputPanel = new InputPanel();
+            Components = new System.ComponentModel.Container();
+            Components.Add(FInputPanel);
             FInputPanel.EnabledChanged += new EventHandler(InputPanel_EnabledChanged);
             FInputPanel.Enabled = false;
 

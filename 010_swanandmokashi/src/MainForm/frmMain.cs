@@ -63,19 +63,19 @@ namespace MainForm {
             boyzoid.RandomQuote randomQuote;
             randomQuote = new boyzoid.RandomQuote();
             // getQuote returns object, so Log prints whatever ToString gives for the deserialized
-            // value; a null result throws in Log.
+            // value; a null result prints as an empty line.
             this.Log(randomQuote.getQuote(true));
         }
         private void QuoteOfTheDaySimpleSoapButton_Click(Object sender, EventArgs e) {
             swanandmokashi.Quotes q;
             swanandmokashi.QuoteofTheDay sq;
             sq = new swanandmokashi.QuoteofTheDay();
-            // GetQuote returns null when the response is not a Quotes, and then reading Author
-            // throws.
+            // GetQuote returns null when the response is not a Quotes, and then both lines are
+            // empty.
             q = sq.GetQuote();
             // Author and the quote text each go on their own line, author first.
-            this.Log(q.Author);
-            this.Log(q.QuoteOfTheDay);
+            this.Log(q?.Author);
+            this.Log(q?.QuoteOfTheDay);
         }
         private void frmMain_Load(Object sender, EventArgs e) {
             // Log of an empty string adds just a line break below the text set in
@@ -89,8 +89,8 @@ namespace MainForm {
             base.Dispose(Disposing);
         }
         internal void Log(Object result) {
-            // Log calls ToString on its argument, so it never accepts null.
-            TextBoxBaseHelperEx.AppendText(OutputTextBox, result.ToString());
+            // Log calls ToString on its argument; null gives an empty string.
+            TextBoxBaseHelperEx.AppendText(OutputTextBox, Convert.ToString(result));
             TextBoxBaseHelperEx.AppendText(OutputTextBox, EnvironmentHelperEx.NewLine());
         }
         public frmMain() {

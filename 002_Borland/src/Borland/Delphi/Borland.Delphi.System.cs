@@ -150,10 +150,11 @@ public static void Dispatch(Object Self, ref Object Message)
         while (verrException is System.Reflection.TargetInvocationException  &&  verrException.InnerException != null) verrException = ((System.Reflection.TargetInvocationException)verrException).InnerException;
         throw verrException; 
       }
-      // The handler got a converted copy, so the caller's Message is left as it was and any change
+      // The handler got a converted copy, which is converted back to the message's type, so no change
       // the handler made is dropped.
       if (vbConvertBackMessage)
       {
+        Message = Convert.ChangeType(vvaParam[0], Message.GetType(), System.Globalization.NumberFormatInfo.InvariantInfo);
         return;
       }
       // Invoke writes a by-ref argument back into the array, so this hands the handler's changes

@@ -14,7 +14,7 @@ namespace Borland.Delphi
 		[TMethod(38u)]
 		public static void RunClassConstructor(System.RuntimeTypeHandle AType)
 		{
-			System.Type.GetTypeFromHandle(AType);		
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(AType);
 		}
 	}
 

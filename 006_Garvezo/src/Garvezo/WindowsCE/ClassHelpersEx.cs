@@ -205,7 +205,7 @@ namespace Borland.Delphi
             I = ((AParams != null) ? AParams.Length : 0) - 1;
             LParamTypes = new Type[(AParams != null) ? AParams.Length : 0];
             for (; I >= 0; I += -1)
-                LParamTypes[I] = AParams[I].GetType();
+                LParamTypes[I] = AParams[I]?.GetType() ?? typeof(object);
             LInvokable = AType.GetConstructor(LParamTypes);
             // Returns null rather than throwing when no constructor matches those types.
             if (LInvokable != null)

@@ -40,8 +40,8 @@ namespace Garvezo.WindowsCE
                 // set start result
                 Result = DisplayOrientations.DMDO_0;
                 
-                // Only the listed combinations map to flags. Any other mask, including 90 with 270
-                // without 180, adds nothing and leaves only DMDO_0.
+                // Each combination of 90, 180 and 270 maps to its flags. Any other mask adds nothing
+                // and leaves only DMDO_0.
                 switch (FRotationsSupported)
                 {
                     case DisplayOrientation.DMDO_0:
@@ -67,6 +67,11 @@ namespace Garvezo.WindowsCE
                     case DisplayOrientation.DMDO_270:
                         {
                             Result |= DisplayOrientations.DMDO_270;
+                            break;
+                        }
+                    case (DisplayOrientation.DMDO_90 | DisplayOrientation.DMDO_270):
+                        {
+                            Result |= (DisplayOrientations.DMDO_90 | DisplayOrientations.DMDO_270);
                             break;
                         }
                     case (DisplayOrientation.DMDO_180 | DisplayOrientation.DMDO_270):

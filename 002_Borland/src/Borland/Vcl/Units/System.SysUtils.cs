@@ -853,6 +853,7 @@ public sealed class SysUtils
                                         }
                                     }
                                 }
+                                SoftwareKey.Close();
                             }
                         }
                         finally

@@ -229,6 +229,10 @@ namespace Borland.Delphi.Units
                                                 LError = false;
                                             } while (LStart <= LLen);
                                         }
+                                        if (LNegative)
+                                        {
+                                            Result = -Result;
+                                        }
                                     }
                                     else
                                     {
@@ -382,11 +386,11 @@ namespace Borland.Delphi.Units
 				LType = LInstanceType;
 				if (!LType.IsSubclassOf(typeof(ClassReference)))
 				{
-					LType = LType.GetNestedType(string.Concat("@Meta", LType.Name), BindingFlags.NonPublic | BindingFlags.Public);
+					LType = LType.GetNestedType(string.Concat("Meta", LType.Name), BindingFlags.NonPublic | BindingFlags.Public);
 				}
-				if ((LType != null))
+				if ((LType?.GetField("Instance") != null))
 				{
-					GetTClassRet = (LType.GetField("@Instance").GetValue(null) as ClassReference);
+					GetTClassRet = (LType.GetField("Instance").GetValue(null) as ClassReference);
 				}
 				else
 				{

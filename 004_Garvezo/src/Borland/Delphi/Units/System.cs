@@ -41,12 +41,12 @@ namespace Borland.Delphi.Units
 			Type MT, TT;
 			TT = Type.GetTypeFromHandle(ATypeHandle);
 			MT = TT;
-			// Non-metaclass types look for a nested "@Meta<Name>" type holding an "@Instance"
+			// Non-metaclass types look for a nested "Meta<Name>" type; it holds an "Instance"
 			// field.
 			if (!MT.IsSubclassOf(typeof(ClassReference)))
-				MT = MT.GetNestedType("@Meta"+MT.Name, BindingFlags.Public | BindingFlags.NonPublic);
-			if (MT != null)
-				M = MT.GetField("@Instance").GetValue(null) as ClassReference;
+				MT = MT.GetNestedType("Meta"+MT.Name, BindingFlags.Public | BindingFlags.NonPublic);
+			if (MT?.GetField("Instance") != null)
+				M = MT.GetField("Instance").GetValue(null) as ClassReference;
 			else
 			{
 				// With no nested metaclass, reuses the base type's metaclass type, recursing up to
