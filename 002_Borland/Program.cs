@@ -4,6 +4,6 @@ static class Program
 {
 	static void Main()
 	{
-		CFDeploy.Units.CFDeploy.di();
+		CFDeploy.Units.CFDeploy.Run();
 	}
 }

@@ -96,30 +96,30 @@ namespace CFCopyFile
     [return: TAliasType(typeof(ClassReference))]
     public ClassReference ClassType() => TObjectHelper.ClassType(this);
     [TMethod(4)]
-    public static string ClassName(w Self) => TObjectHelper.ClassName(Self);
+    public static string ClassName(TCopyFileClass Self) => TObjectHelper.ClassName(Self);
     
     [TMethod(4)]
-    public static bool ClassNameIs(w Self, [In] string Name) =>
+    public static bool ClassNameIs(TCopyFileClass Self, [In] string Name) =>
       TObjectHelper.ClassNameIs(Self, Name);
 
     [TMethod(4)]
     [return: TAliasType(typeof(ClassReference))]
-    public static ClassReference ClassParent(w Self) => TObjectHelper.ClassParent(
+    public static ClassReference ClassParent(TCopyFileClass Self) => TObjectHelper.ClassParent(
       Self);
 
     [TMethod(4)]
-    public static Type ClassInfo(w Self) => TObjectHelper.ClassInfo(Self);
+    public static Type ClassInfo(TCopyFileClass Self) => TObjectHelper.ClassInfo(Self);
     
     [TMethod(4)]
-    public static bool InheritsFrom(w Self, ClassReference AClass) => TObjectHelper
+    public static bool InheritsFrom(TCopyFileClass Self, ClassReference AClass) => TObjectHelper
       .InheritsFrom(Self, AClass);
 
     [TMethod(4)]
-    public static System.Reflection.MemberInfo MethodAddress(w Self,
+    public static System.Reflection.MemberInfo MethodAddress(TCopyFileClass Self,
       [In] string AName) => TObjectHelper.MethodAddress(Self, AName);
 
     [TMethod(4)]
-    public static string MethodName(w Self, System.Reflection.MemberInfo
+    public static string MethodName(TCopyFileClass Self, System.Reflection.MemberInfo
       ACode) => TObjectHelper.MethodName(Self, ACode);
 
     public object FieldAddress(
@@ -133,18 +133,18 @@ namespace CFCopyFile
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class w : ClassReference
+    public class TCopyFileClass : ClassReference
     {
-       public static w bo;
-      public w() => FInstanceTypeHandle = typeof(TCopyFile).TypeHandle;
+       public static TCopyFileClass Instance;
+      public TCopyFileClass() => FInstanceTypeHandle = typeof(TCopyFile).TypeHandle;
 
-      static w()
+      static TCopyFileClass()
       {
-        bo = new w();
+        Instance = new TCopyFileClass();
         RuntimeHelpers.RunClassConstructor(typeof(TCopyFile).TypeHandle);
       }
 
-      public virtual object __n44d8890f883820620ec58307(
+      public virtual object Create(
         [In] string aSrc, [In] string aDestFolder) => new TCopyFile(aSrc,
         aDestFolder);
 }}

@@ -33,30 +33,30 @@ namespace CFDeployTypes
     [return: TAliasType(typeof(ClassReference))]
     public ClassReference ClassType() => TObjectHelper.ClassType(this);
     [TMethod(4)]
-    public static string ClassName(x Self) => TObjectHelper.ClassName(Self);
+    public static string ClassName(TCFDeployOptionsClass Self) => TObjectHelper.ClassName(Self);
     
     [TMethod(4)]
-    public static bool ClassNameIs(x Self, [In] string Name) =>
+    public static bool ClassNameIs(TCFDeployOptionsClass Self, [In] string Name) =>
       TObjectHelper.ClassNameIs(Self, Name);
     
     [TMethod(4)]
     [return: TAliasType(typeof(ClassReference))]
-    public static ClassReference ClassParent(x Self) => TObjectHelper.ClassParent(
+    public static ClassReference ClassParent(TCFDeployOptionsClass Self) => TObjectHelper.ClassParent(
       Self);
 
     [TMethod(4)]
-    public static Type ClassInfo(x Self) => TObjectHelper.ClassInfo(Self);
+    public static Type ClassInfo(TCFDeployOptionsClass Self) => TObjectHelper.ClassInfo(Self);
     
     [TMethod(4)]
-    public static bool InheritsFrom(x Self, ClassReference AClass) => TObjectHelper
+    public static bool InheritsFrom(TCFDeployOptionsClass Self, ClassReference AClass) => TObjectHelper
       .InheritsFrom(Self, AClass);
 
     [TMethod(4)]
-    public static System.Reflection.MemberInfo MethodAddress(x Self,
+    public static System.Reflection.MemberInfo MethodAddress(TCFDeployOptionsClass Self,
       [In] string AName) => TObjectHelper.MethodAddress(Self, AName);
 
     [TMethod(4)]
-    public static string MethodName(x Self, System.Reflection.MemberInfo
+    public static string MethodName(TCFDeployOptionsClass Self, System.Reflection.MemberInfo
       ACode) => TObjectHelper.MethodName(Self, ACode);
 
     public object FieldAddress(
@@ -70,20 +70,20 @@ namespace CFDeployTypes
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class x : ClassReference
+    public class TCFDeployOptionsClass : ClassReference
     {
-       public static x bp;
-      public x() => FInstanceTypeHandle = typeof(TCFDeployOptions)
+       public static TCFDeployOptionsClass Instance;
+      public TCFDeployOptionsClass() => FInstanceTypeHandle = typeof(TCFDeployOptions)
         .TypeHandle;
 
-      static x()
+      static TCFDeployOptionsClass()
       {
-        bp = new x();
+        Instance = new TCFDeployOptionsClass();
         RuntimeHelpers.RunClassConstructor(typeof(TCFDeployOptions)
           .TypeHandle);
       }
 
-      public virtual object __n44d8890f883820620ec58307()
+      public virtual object Create()
         => new TCFDeployOptions();
 }}
 }

@@ -85,46 +85,46 @@ namespace CFDeviceInfo
     }}
 
     [TMethod(4)]
-    public static string ClassName(y Self) => TObjectHelper.ClassName(Self);
+    public static string ClassName(TEmulatorInfoClass Self) => TObjectHelper.ClassName(Self);
     
     [TMethod(4)]
-    public static bool ClassNameIs(y Self, [In] string Name) =>
+    public static bool ClassNameIs(TEmulatorInfoClass Self, [In] string Name) =>
       TObjectHelper.ClassNameIs(Self, Name);
     
     [TMethod(4)]
     [return: TAliasType(typeof(ClassReference))]
-    public static ClassReference ClassParent(y Self) => TObjectHelper.ClassParent(
+    public static ClassReference ClassParent(TEmulatorInfoClass Self) => TObjectHelper.ClassParent(
       Self);
 
     [TMethod(4)]
-    public static Type ClassInfo(y Self) => TObjectHelper.ClassInfo(Self);
+    public static Type ClassInfo(TEmulatorInfoClass Self) => TObjectHelper.ClassInfo(Self);
     
     [TMethod(4)]
-    public static bool InheritsFrom(y Self, ClassReference AClass) => TObjectHelper
+    public static bool InheritsFrom(TEmulatorInfoClass Self, ClassReference AClass) => TObjectHelper
       .InheritsFrom(Self, AClass);
 
     [TMethod(4)]
-    public static System.Reflection.MemberInfo MethodAddress(y Self,
+    public static System.Reflection.MemberInfo MethodAddress(TEmulatorInfoClass Self,
       [In] string AName) => TObjectHelper.MethodAddress(Self, AName);
 
     [TMethod(4)]
-    public static string MethodName(y Self, System.Reflection.MemberInfo
+    public static string MethodName(TEmulatorInfoClass Self, System.Reflection.MemberInfo
       ACode) => TObjectHelper.MethodName(Self, ACode);
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class y : ClassReference
+    public class TEmulatorInfoClass : ClassReference
     {
-       public static y bq;
-      public y() => FInstanceTypeHandle = typeof(TEmulatorInfo).TypeHandle;
+       public static TEmulatorInfoClass Instance;
+      public TEmulatorInfoClass() => FInstanceTypeHandle = typeof(TEmulatorInfo).TypeHandle;
 
-      static y()
+      static TEmulatorInfoClass()
       {
-        bq = new y();
+        Instance = new TEmulatorInfoClass();
         RuntimeHelpers.RunClassConstructor(typeof(TEmulatorInfo).TypeHandle);
       }
 
-      public virtual object __n44d8890f883820620ec58307()
+      public virtual object Create()
         => new TEmulatorInfo();
 }}
 }

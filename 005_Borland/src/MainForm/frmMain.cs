@@ -98,22 +98,22 @@ namespace MainForm
 		}
 
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class o : Borland.Delphi.ClassReference
+		public class frmMainClass : Borland.Delphi.ClassReference
 		{
-			public static frmMain.o ay;
+			public static frmMain.frmMainClass Instance;
 
-			public o() : base()
+			public frmMainClass() : base()
 			{
 				FInstanceTypeHandle = typeof(frmMain).TypeHandle;
 			}
 
-			static o()
+			static frmMainClass()
 			{
-				ay = new frmMain.o();
+				Instance = new frmMain.frmMainClass();
 				Borland.Delphi.TRuntimeHelpersHelper.RunClassConstructor(typeof(frmMain).TypeHandle);
 			}
 
-			public virtual System.Object __n44d8890f883820620ec58307()
+			public virtual System.Object Create()
 			{
 				return new frmMain();
 			}

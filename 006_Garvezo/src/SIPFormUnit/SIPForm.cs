@@ -304,7 +304,7 @@ namespace SIPFormUnit
                 TRuntimeHelpersHelper.RunClassConstructor(typeof(SIPForm).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object Result = new SIPForm();
                 return Result;

@@ -31,21 +31,21 @@ namespace Borland.Delphi
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class u : ClassReference
+    public class TAliasAttributeClass : ClassReference
     {
-       public static u bm;
-      public u() => FInstanceTypeHandle = typeof(TAliasAttribute).TypeHandle;
+       public static TAliasAttributeClass Instance;
+      public TAliasAttributeClass() => FInstanceTypeHandle = typeof(TAliasAttribute).TypeHandle;
 
       /// <summary>
       /// The instance is created first, and then the attribute's own static constructor is run.
       /// </summary>
-      static u()
+      static TAliasAttributeClass()
       {
-        bm = new u();
+        Instance = new TAliasAttributeClass();
         RuntimeHelpers.RunClassConstructor(typeof(TAliasAttribute).TypeHandle);
       }
 
-      public virtual object __n44d8890f883820620ec58307(
+      public virtual object Create(
         Type AOriginalType) => new TAliasAttribute(AOriginalType);
 }}
 }

@@ -39,28 +39,28 @@ namespace Borland.Delphi
 
     [ComVisible(false)]
     [CLSCompliant(false)]
-    public class v : TSubrangeAttribute.SubrangeAttributeFactory
+    public class TInt32SubrangeAttributeClass : TSubrangeAttribute.SubrangeAttributeFactory
     {
-       public static v bn;
-      public v()
+       public static TInt32SubrangeAttributeClass Instance;
+      public TInt32SubrangeAttributeClass()
       {
         FInstanceTypeHandle = typeof(TInt32SubrangeAttribute).TypeHandle;
-        // Links this class reference to its parent reference q.bj so that parent lookups reach the
-        // base attribute's reference.
+        // Links this class reference to the one of its parent, TSubrangeAttribute, so that parent
+        // lookups reach the base attribute's reference.
         FClassParent = TSubrangeAttribute.SubrangeAttributeFactory.Instance;
 }
 
       /// <summary>
       /// The shared instance is created before the attribute's static constructor runs.
       /// </summary>
-      static v()
+      static TInt32SubrangeAttributeClass()
       {
-        bn = new v();
+        Instance = new TInt32SubrangeAttributeClass();
         RuntimeHelpers.RunClassConstructor(typeof(TInt32SubrangeAttribute)
           .TypeHandle);
       }
 
-      public virtual object __n44d8890f883820620ec58307(int AMinValue,
+      public virtual object Create(int AMinValue,
         int AMaxValue, Type ABaseType) => new TInt32SubrangeAttribute(
         AMinValue, AMaxValue, ABaseType);
 }}

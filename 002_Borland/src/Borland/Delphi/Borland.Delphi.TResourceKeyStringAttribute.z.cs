@@ -14,20 +14,20 @@ namespace Borland.Delphi
 
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public class z : ClassReference
+  public class TResourceKeyStringAttributeClass : ClassReference
   {
-     public static z br;
-    public z() => FInstanceTypeHandle = typeof(TResourceKeyStringAttribute).
+     public static TResourceKeyStringAttributeClass Instance;
+    public TResourceKeyStringAttributeClass() => FInstanceTypeHandle = typeof(TResourceKeyStringAttribute).
       TypeHandle;
 
-    static z()
+    static TResourceKeyStringAttributeClass()
     {
-      br = new z();
+      Instance = new TResourceKeyStringAttributeClass();
       RuntimeHelpers.RunClassConstructor(typeof(TResourceKeyStringAttribute)
         .TypeHandle);
     }
 
-    public virtual object __n44d8890f883820620ec58307() => new
+    public virtual object Create() => new
       TResourceKeyStringAttribute();
 }}
 }

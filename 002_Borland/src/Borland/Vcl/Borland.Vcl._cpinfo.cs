@@ -34,7 +34,7 @@ namespace Borland.Vcl
     /// Replaces both arrays with copies so a copied struct no longer shares them with its source;
     /// this fails if __Initialize__ was never called.
     /// </summary>
-    public void av()
+    public void CloneArrays()
     {
       LeadByte =
         (Byte[])LeadByte.Clone();

@@ -16,7 +16,7 @@ namespace CFDeploy.Units
     [TResourceKeyString]
     public const string StrIncorrectNumberOf = "CFDeploy:StrIncorrectNumberOf";
 
-    public static void di()
+    public static void Run()
     {
       TDeviceInfo Device;
 

@@ -18,17 +18,17 @@ namespace Borland.Delphi
 		public int ID{get {return this.FID;}}
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class k : Borland.Delphi.ClassReference
+		public class MessageMethodAttributeClass : Borland.Delphi.ClassReference
 		{
 
-			public k() : base()
+			public MessageMethodAttributeClass() : base()
 			{
 				FInstanceTypeHandle = typeof(Borland.Delphi.MessageMethodAttribute).TypeHandle;
 			}
 
-			public static Borland.Delphi.MessageMethodAttribute.k au = new Borland.Delphi.MessageMethodAttribute.k();
+			public static Borland.Delphi.MessageMethodAttribute.MessageMethodAttributeClass Instance = new Borland.Delphi.MessageMethodAttribute.MessageMethodAttributeClass();
 
-			public virtual System.Object __n44d8890f883820620ec58307(System.Int32 AID)
+			public virtual System.Object Create(System.Int32 AID)
 			{
 				return new Borland.Delphi.MessageMethodAttribute(AID);
 			}

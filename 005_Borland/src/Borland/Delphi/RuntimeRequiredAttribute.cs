@@ -17,16 +17,16 @@ namespace Borland.Delphi
 		}
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class n : Borland.Delphi.ClassReference
+		public class RuntimeRequiredAttributeClass : Borland.Delphi.ClassReference
 		{
-			public n() : base()
+			public RuntimeRequiredAttributeClass() : base()
 			{
 				FInstanceTypeHandle = typeof(Borland.Delphi.RuntimeRequiredAttribute).TypeHandle;
 			}
 
-			public static RuntimeRequiredAttribute.n ax = new RuntimeRequiredAttribute.n();
+			public static RuntimeRequiredAttribute.RuntimeRequiredAttributeClass Instance = new RuntimeRequiredAttribute.RuntimeRequiredAttributeClass();
 
-			public virtual System.Object __n44d8890f883820620ec58307(System.Type AType)
+			public virtual System.Object Create(System.Type AType)
 			{
 				return new RuntimeRequiredAttribute(AType);
 			}

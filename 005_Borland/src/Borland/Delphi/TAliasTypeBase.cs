@@ -3,7 +3,7 @@ using System;
 namespace Borland.Delphi
 {
 	/// <summary>
-	/// Every member forwards to TObjectHelper. The static ones take the nested class i in place of
+	/// Every member forwards to TObjectHelper. The static ones take the nested class TAliasTypeBaseClass in place of
 	/// an instance.
 	/// </summary>
 	public partial class TAliasTypeBase
@@ -19,28 +19,28 @@ namespace Borland.Delphi
 		
 		/// <summary>Returns class name</summary>
 		[TMethod(4u)]
-		public static System.String ClassName(Borland.Delphi.TAliasTypeBase.i Self)
+		public static System.String ClassName(Borland.Delphi.TAliasTypeBase.TAliasTypeBaseClass Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassName(Self);		
 		}
 		
 		/// <summary>Checks the case-insensitive class name</summary>
 		[TMethod(4u)]
-		public static bool ClassNameIs(Borland.Delphi.TAliasTypeBase.i Self, [global::System.Runtime.InteropServices.In] System.String Name)
+		public static bool ClassNameIs(Borland.Delphi.TAliasTypeBase.TAliasTypeBaseClass Self, [global::System.Runtime.InteropServices.In] System.String Name)
 		{
 			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);		
 		}
 		
 		/// <returns>Returns class parent</returns>
 		[TMethod(4u)]
-		public static Borland.Delphi.ClassReference ClassParent(Borland.Delphi.TAliasTypeBase.i Self)
+		public static Borland.Delphi.ClassReference ClassParent(Borland.Delphi.TAliasTypeBase.TAliasTypeBaseClass Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassParent(Self);		
 		}
 		
 		/// <returns>Returns class type</returns>
 		[TMethod(4u)]
-		public static System.Type ClassInfo(Borland.Delphi.TAliasTypeBase.i Self)
+		public static System.Type ClassInfo(Borland.Delphi.TAliasTypeBase.TAliasTypeBaseClass Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassInfo(Self);		
 		}
@@ -57,7 +57,7 @@ namespace Borland.Delphi
 		/// <summary>Checks if a var is assignment-compatible
 		/// with another class</summary>
 		[TMethod(4u)]
-		public static bool InheritsFrom(Borland.Delphi.TAliasTypeBase.i Self, Borland.Delphi.ClassReference AClass)
+		public static bool InheritsFrom(Borland.Delphi.TAliasTypeBase.TAliasTypeBaseClass Self, Borland.Delphi.ClassReference AClass)
 		{
 			// False when either argument is null.
 			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);		
@@ -65,7 +65,7 @@ namespace Borland.Delphi
 		
 		/// <summary>Returns the address of method with given name</summary>
 		[TMethod(4u)]
-		public static System.Reflection.MemberInfo MethodAddress(Borland.Delphi.TAliasTypeBase.i Self, [global::System.Runtime.InteropServices.In] System.String AName)
+		public static System.Reflection.MemberInfo MethodAddress(Borland.Delphi.TAliasTypeBase.TAliasTypeBaseClass Self, [global::System.Runtime.InteropServices.In] System.String AName)
 		{
 			// A null or empty AName gives null, unless ProxySystemSupport answers first.
 			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);		
@@ -73,7 +73,7 @@ namespace Borland.Delphi
 		
 		/// <summary>Returns the name of method at address (dynamic methods only)</summary>
 		[TMethod(4u)]
-		public static System.String MethodName(Borland.Delphi.TAliasTypeBase.i Self, System.Reflection.MemberInfo ACode)
+		public static System.String MethodName(Borland.Delphi.TAliasTypeBase.TAliasTypeBaseClass Self, System.Reflection.MemberInfo ACode)
 		{
 			// Returns an empty string, never null, when ACode is null, has no declaring type, or
 			// belongs to a type unrelated to Self's.
@@ -94,19 +94,19 @@ namespace Borland.Delphi
 		
 
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class i : Borland.Delphi.ClassReference
+		public class TAliasTypeBaseClass : Borland.Delphi.ClassReference
 		{
 
-			public i() : base()
+			public TAliasTypeBaseClass() : base()
 			{
 				// Ties this class reference to TAliasTypeBase. Its factory method builds an
 				// instance of that type.
 				FInstanceTypeHandle = typeof(Borland.Delphi.TAliasTypeBase).TypeHandle;
 			}
 
-			public static Borland.Delphi.TAliasTypeBase.i ar = new Borland.Delphi.TAliasTypeBase.i();
+			public static Borland.Delphi.TAliasTypeBase.TAliasTypeBaseClass Instance = new Borland.Delphi.TAliasTypeBase.TAliasTypeBaseClass();
 
-			public virtual System.Object __n44d8890f883820620ec58307()
+			public virtual System.Object Create()
 			{
 				return new Borland.Delphi.TAliasTypeBase();
 			}

@@ -31,16 +31,16 @@ namespace Borland.Delphi
 		public System.Type AliasType{get {return this.FAliasType;}}
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class h : Borland.Delphi.ClassReference
+		public class TAliasTypeAttributeClass : Borland.Delphi.ClassReference
 		{
-			public h() : base()
+			public TAliasTypeAttributeClass() : base()
 			{
 				FInstanceTypeHandle = typeof(Borland.Delphi.TAliasTypeAttribute).TypeHandle;
 			}
 
-			public static TAliasTypeAttribute.h aq = new TAliasTypeAttribute.h();
+			public static TAliasTypeAttribute.TAliasTypeAttributeClass Instance = new TAliasTypeAttribute.TAliasTypeAttributeClass();
 
-			public virtual System.Object __n44d8890f883820620ec58307(System.Type AAliasType)
+			public virtual System.Object Create(System.Type AAliasType)
 			{
 				return new TAliasTypeAttribute(AAliasType);
 			}

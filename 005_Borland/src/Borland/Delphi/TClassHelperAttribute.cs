@@ -44,26 +44,26 @@ namespace Borland.Delphi
 		}
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class d : ClassReference
+		public class TClassHelperAttributeClass : ClassReference
 		{
-			public d() : base()
+			public TClassHelperAttributeClass() : base()
 			{
 				FInstanceTypeHandle = typeof(Borland.Delphi.TClassHelperAttribute).TypeHandle;
 			}
 
-		public static TClassHelperAttribute.d an = new TClassHelperAttribute.d();
+		public static TClassHelperAttribute.TClassHelperAttributeClass Instance = new TClassHelperAttribute.TClassHelperAttributeClass();
 
 		/// <summary>
 		/// The two factory overloads mirror the two constructors, one without an interface and one
 		/// with it.
 		/// </summary>
-		public virtual System.Object __n44d8890f883820620ec58307(System.Type AHelperFor)
+		public virtual System.Object Create(System.Type AHelperFor)
 		{
 			return new TClassHelperAttribute(AHelperFor);
 		}
 
 
-		public virtual System.Object __n44d8890f883820620ec58307(System.Type AHelperFor, System.Type AHelperIntf)
+		public virtual System.Object Create(System.Type AHelperFor, System.Type AHelperIntf)
 		{
 			return new TClassHelperAttribute(AHelperFor, AHelperIntf);
 		}

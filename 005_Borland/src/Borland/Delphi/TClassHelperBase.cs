@@ -13,17 +13,17 @@ namespace Borland.Delphi
 
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class f : Borland.Delphi.ClassReference
+		public class TClassHelperBaseClass : Borland.Delphi.ClassReference
 		{
 
-			public f() : base()
+			public TClassHelperBaseClass() : base()
 			{
 				FInstanceTypeHandle = typeof(Borland.Delphi.TClassHelperBase).TypeHandle;
 			}
 
-			public static Borland.Delphi.TClassHelperBase.f ao = new Borland.Delphi.TClassHelperBase.f();
+			public static Borland.Delphi.TClassHelperBase.TClassHelperBaseClass Instance = new Borland.Delphi.TClassHelperBase.TClassHelperBaseClass();
 
-			public virtual System.Object __n44d8890f883820620ec58307()
+			public virtual System.Object Create()
 			{
 				return new Borland.Delphi.TClassHelperBase();
 			}

@@ -12,23 +12,23 @@ namespace Borland.Delphi
 
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class l : Borland.Delphi.ClassReference
+		public class TInternalObjectClass : Borland.Delphi.ClassReference
 		{
 
-			public static Borland.Delphi.TInternalObject.l av;
+			public static Borland.Delphi.TInternalObject.TInternalObjectClass Instance;
 
-			public l() : base()
+			public TInternalObjectClass() : base()
 			{
 				FInstanceTypeHandle = typeof(Borland.Delphi.TInternalObject).TypeHandle;
 			}
 
-			static l()
+			static TInternalObjectClass()
 			{
-				av = new Borland.Delphi.TInternalObject.l();
+				Instance = new Borland.Delphi.TInternalObject.TInternalObjectClass();
 				TRuntimeHelpersHelper.RunClassConstructor(typeof(Borland.Delphi.TInternalObject).TypeHandle);
 			}
 
-			public virtual System.Object __n44d8890f883820620ec58307()
+			public virtual System.Object Create()
 			{
 				return new Borland.Delphi.TInternalObject();
 			}
@@ -57,14 +57,14 @@ namespace Borland.Delphi
 		
 		/// <summary>Returns class name</summary>
 		[TMethod(4u)]
-		public static System.String ClassName(Borland.Delphi.TInternalObject.l Self)
+		public static System.String ClassName(Borland.Delphi.TInternalObject.TInternalObjectClass Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassName(Self);		
 		}
 		
 		/// <summary>Checks the case-insensitive class name</summary>
 		[TMethod(4u)]
-		public static bool ClassNameIs(Borland.Delphi.TInternalObject.l Self, [global::System.Runtime.InteropServices.In] System.String Name)
+		public static bool ClassNameIs(Borland.Delphi.TInternalObject.TInternalObjectClass Self, [global::System.Runtime.InteropServices.In] System.String Name)
 		{
 			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);		
 		}
@@ -72,14 +72,14 @@ namespace Borland.Delphi
 		/// <returns>Returns class parent</returns>
 		[TMethod(4u)]
 		[return: TAliasType(typeof(Borland.Delphi.ClassReference))]
-		public static Borland.Delphi.ClassReference ClassParent(Borland.Delphi.TInternalObject.l Self)
+		public static Borland.Delphi.ClassReference ClassParent(Borland.Delphi.TInternalObject.TInternalObjectClass Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassParent(Self);		
 		}
 		
 		/// <returns>Returns class type</returns>
 		[TMethod(4u)]
-		public static System.Type ClassInfo(Borland.Delphi.TInternalObject.l Self)
+		public static System.Type ClassInfo(Borland.Delphi.TInternalObject.TInternalObjectClass Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassInfo(Self);		
 		}
@@ -94,21 +94,21 @@ namespace Borland.Delphi
 		/// <summary>Checks if a var is assignment-compatible
 		/// with another class</summary>
 		[TMethod(4u)]
-		public static bool InheritsFrom(Borland.Delphi.TInternalObject.l Self, Borland.Delphi.ClassReference AClass)
+		public static bool InheritsFrom(Borland.Delphi.TInternalObject.TInternalObjectClass Self, Borland.Delphi.ClassReference AClass)
 		{
 			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);		
 		}
 		
 		/// <summary>Returns the address of method with given name</summary>
 		[TMethod(4u)]
-		public static System.Reflection.MemberInfo MethodAddress(Borland.Delphi.TInternalObject.l Self, [global::System.Runtime.InteropServices.In] System.String AName)
+		public static System.Reflection.MemberInfo MethodAddress(Borland.Delphi.TInternalObject.TInternalObjectClass Self, [global::System.Runtime.InteropServices.In] System.String AName)
 		{
 			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);		
 		}
 		
 		/// <summary>Returns the name of method at address (dynamic methods only)</summary>
 		[TMethod(4u)]
-		public static System.String MethodName(Borland.Delphi.TInternalObject.l Self, System.Reflection.MemberInfo ACode)
+		public static System.String MethodName(Borland.Delphi.TInternalObject.TInternalObjectClass Self, System.Reflection.MemberInfo ACode)
 		{
 			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);		
 		}

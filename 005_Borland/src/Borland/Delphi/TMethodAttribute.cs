@@ -19,16 +19,16 @@ namespace Borland.Delphi
 		public System.UInt32 Value{get {return this.FValue;}}
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class g : Borland.Delphi.ClassReference
+		public class TMethodAttributeClass : Borland.Delphi.ClassReference
 		{
-			public g() : base()
+			public TMethodAttributeClass() : base()
 			{
 				FInstanceTypeHandle = typeof(Borland.Delphi.TMethodAttribute).TypeHandle;
 			}
 
-			public static TMethodAttribute.g ap = new TMethodAttribute.g();
+			public static TMethodAttribute.TMethodAttributeClass Instance = new TMethodAttribute.TMethodAttributeClass();
 
-			public virtual System.Object __n44d8890f883820620ec58307(System.UInt32 AValue)
+			public virtual System.Object Create(System.UInt32 AValue)
 			{
 				return new TMethodAttribute(AValue);
 			}

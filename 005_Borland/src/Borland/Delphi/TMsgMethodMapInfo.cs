@@ -20,23 +20,23 @@ namespace Borland.Delphi
 
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class j : Borland.Delphi.ClassReference
+		public class TMsgMethodMapInfoClass : Borland.Delphi.ClassReference
 		{
 
-			public static Borland.Delphi.TMsgMethodMapInfo.j at;
+			public static Borland.Delphi.TMsgMethodMapInfo.TMsgMethodMapInfoClass Instance;
 
-			public j() : base()
+			public TMsgMethodMapInfoClass() : base()
 			{
 				FInstanceTypeHandle = typeof(Borland.Delphi.TMsgMethodMapInfo).TypeHandle;
 			}
 
-			static j()
+			static TMsgMethodMapInfoClass()
 			{
-				at = new Borland.Delphi.TMsgMethodMapInfo.j();
+				Instance = new Borland.Delphi.TMsgMethodMapInfo.TMsgMethodMapInfoClass();
 				TRuntimeHelpersHelper.RunClassConstructor(typeof(Borland.Delphi.TMsgMethodMapInfo).TypeHandle);
 			}
 
-			public virtual System.Object __n44d8890f883820620ec58307(Type ClassType)
+			public virtual System.Object Create(Type ClassType)
 			{
 				return new Borland.Delphi.TMsgMethodMapInfo(ClassType);
 			}
@@ -119,14 +119,14 @@ namespace Borland.Delphi
 		
 		/// <summary>Returns class name</summary>
 		[TMethod(4u)]
-		public static System.String ClassName(Borland.Delphi.TMsgMethodMapInfo.j Self)
+		public static System.String ClassName(Borland.Delphi.TMsgMethodMapInfo.TMsgMethodMapInfoClass Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassName(Self);		
 		}
 		
 		/// <summary>Checks the case-insensitive class name</summary>
 		[TMethod(4u)]
-		public static bool ClassNameIs(Borland.Delphi.TMsgMethodMapInfo.j Self, [global::System.Runtime.InteropServices.In] System.String Name)
+		public static bool ClassNameIs(Borland.Delphi.TMsgMethodMapInfo.TMsgMethodMapInfoClass Self, [global::System.Runtime.InteropServices.In] System.String Name)
 		{
 			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);		
 		}
@@ -134,14 +134,14 @@ namespace Borland.Delphi
 		/// <returns>Returns class parent</returns>
 		[TMethod(4u)]
 		[return: TAliasType(typeof(Borland.Delphi.ClassReference))]
-		public static Borland.Delphi.ClassReference ClassParent(Borland.Delphi.TMsgMethodMapInfo.j Self)
+		public static Borland.Delphi.ClassReference ClassParent(Borland.Delphi.TMsgMethodMapInfo.TMsgMethodMapInfoClass Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassParent(Self);		
 		}
 		
 		/// <returns>Returns class type</returns>
 		[TMethod(4u)]
-		public static System.Type ClassInfo(Borland.Delphi.TMsgMethodMapInfo.j Self)
+		public static System.Type ClassInfo(Borland.Delphi.TMsgMethodMapInfo.TMsgMethodMapInfoClass Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassInfo(Self);		
 		}
@@ -156,21 +156,21 @@ namespace Borland.Delphi
 		/// <summary>Checks if a var is assignment-compatible
 		/// with another class</summary>
 		[TMethod(4u)]
-		public static bool InheritsFrom(Borland.Delphi.TMsgMethodMapInfo.j Self, Borland.Delphi.ClassReference AClass)
+		public static bool InheritsFrom(Borland.Delphi.TMsgMethodMapInfo.TMsgMethodMapInfoClass Self, Borland.Delphi.ClassReference AClass)
 		{
 			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);		
 		}
 		
 		/// <summary>Returns the address of method with given name</summary>
 		[TMethod(4u)]
-		public static System.Reflection.MemberInfo MethodAddress(Borland.Delphi.TMsgMethodMapInfo.j Self, [global::System.Runtime.InteropServices.In] System.String AName)
+		public static System.Reflection.MemberInfo MethodAddress(Borland.Delphi.TMsgMethodMapInfo.TMsgMethodMapInfoClass Self, [global::System.Runtime.InteropServices.In] System.String AName)
 		{
 			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);		
 		}
 		
 		/// <summary>Returns the name of method at address (dynamic methods only)</summary>
 		[TMethod(4u)]
-		public static System.String MethodName(Borland.Delphi.TMsgMethodMapInfo.j Self, System.Reflection.MemberInfo ACode)
+		public static System.String MethodName(Borland.Delphi.TMsgMethodMapInfo.TMsgMethodMapInfoClass Self, System.Reflection.MemberInfo ACode)
 		{
 			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);		
 		}

@@ -19,16 +19,16 @@ namespace Borland.Delphi
 		public string UnitName{get {return this.FUnitName;}}
 		
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false), CLSCompliant(false)]
-		public class m : Borland.Delphi.ClassReference
+		public class TUnitNameAttributeClass : Borland.Delphi.ClassReference
 		{
-			public m() : base()
+			public TUnitNameAttributeClass() : base()
 			{
 				FInstanceTypeHandle = typeof(Borland.Delphi.TUnitNameAttribute).TypeHandle;
 			}
 
-			public static TUnitNameAttribute.m aw = new TUnitNameAttribute.m();
+			public static TUnitNameAttribute.TUnitNameAttributeClass Instance = new TUnitNameAttribute.TUnitNameAttributeClass();
 
-			public virtual System.Object __n44d8890f883820620ec58307(System.String AName)
+			public virtual System.Object Create(System.String AName)
 			{
 				return new TUnitNameAttribute(AName);
 			}

@@ -17,9 +17,9 @@ namespace Borland.Delphi.Units
 		/// </summary>
 		public static readonly ushort[][] MonthDays;
 
-		public static object bz;
+		public static object UnitInitObject;
 		[ThreadStatic]
-		public static object ca;
+		public static object ExceptObject;
 		static System()
 		{
 			MonthDays = new ushort[2][] {new ushort[] {31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31}, new ushort[] {31, 29, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31}};
@@ -51,8 +51,8 @@ namespace Borland.Delphi.Units
 					}
 					catch (SecurityException E)
 					{
-						ca = E;
-						ca = null;
+						ExceptObject = E;
+						ExceptObject = null;
 					}
 				}
 				ResourceManagers = new Hashtable();
@@ -586,7 +586,7 @@ namespace Borland.Delphi.Units
 
 		public static void __InitializeUnit()
 		{
-			bz = new ModuleInit();
+			UnitInitObject = new ModuleInit();
 			// Encoding.Default is the system's current ANSI code page.
 			AnsiEncoding = Encoding.Default;
 			// Records the thread that ran this class's static constructor, which is the first
