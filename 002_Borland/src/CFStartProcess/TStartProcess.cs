@@ -61,38 +61,38 @@ namespace CFStartProcess {
     }
 
     [TMethod(TMethodKind.mkClassFunction)]
-    public static string ClassName(ClassReference Self) {
+    public static string ClassName(TStartProcessClass Self) {
       return TObjectHelper.ClassName(Self);
     }
 
     [TMethod(TMethodKind.mkClassFunction)]
-    public static bool ClassNameIs(ClassReference Self, [In] string Name) {
+    public static bool ClassNameIs(TStartProcessClass Self, [In] string Name) {
       return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [TMethod(TMethodKind.mkClassFunction)]
     [return: TAliasType(typeof(global::Borland.Delphi.ClassReference))]
-    public static global::Borland.Delphi.ClassReference ClassParent(ClassReference Self) {
+    public static global::Borland.Delphi.ClassReference ClassParent(TStartProcessClass Self) {
       return TObjectHelper.ClassParent(Self);
     }
 
     [TMethod(TMethodKind.mkClassFunction)]
-    public static Type ClassInfo(ClassReference Self) {
+    public static Type ClassInfo(TStartProcessClass Self) {
       return TObjectHelper.ClassInfo(Self);
     }
 
     [TMethod(TMethodKind.mkClassFunction)]
-    public static bool InheritsFrom(ClassReference Self, global::Borland.Delphi.ClassReference AClass) {
+    public static bool InheritsFrom(TStartProcessClass Self, global::Borland.Delphi.ClassReference AClass) {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [TMethod(TMethodKind.mkClassFunction)]
-    public static MemberInfo MethodAddress(ClassReference Self, [In] string AName) {
+    public static MemberInfo MethodAddress(TStartProcessClass Self, [In] string AName) {
       return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [TMethod(TMethodKind.mkClassFunction)]
-    public static string MethodName(ClassReference Self, MemberInfo ACode) {
+    public static string MethodName(TStartProcessClass Self, MemberInfo ACode) {
       return TObjectHelper.MethodName(Self, ACode);
     }
 
@@ -107,15 +107,15 @@ namespace CFStartProcess {
 
     #region Support declarations
     [ComVisible(false), CLSCompliant(false)]
-    public class ClassReference : global::Borland.Delphi.ClassReference {
-      public static ClassReference Instance;
-      public ClassReference() : base() {
+    public class TStartProcessClass : global::Borland.Delphi.ClassReference {
+      public static TStartProcessClass Instance;
+      public TStartProcessClass() : base() {
         // Each class reference records the type it stands for, so CreateInstance and the class
         // functions resolve to TStartProcess.
         FInstanceTypeHandle = typeof(TStartProcess).TypeHandle;
       }
-      static ClassReference() {
-        Instance = new ClassReference();
+      static TStartProcessClass() {
+        Instance = new TStartProcessClass();
         RuntimeHelpers.RunClassConstructor(typeof(TStartProcess).TypeHandle);
       }
       public virtual object CreateInstance() {
