@@ -42,7 +42,7 @@ namespace CFDeviceInfo
           IPlatform lPlatform = lPlatforms.Current as IPlatform;
           // Filters platforms on their UserListed property compared with "no".
           if(Borland.Delphi.Units.System.CompareStrings(
-            ((INode)lPlatform).FindProperty("UserListed"), "no") != 0)
+            lPlatform.FindProperty("UserListed"), "no") != 0)
           {
             string[] lPropertyNames = new string[] { "CurrentStartup" };
             string[] lPropertyValues = new string[] { "emulator" };
@@ -51,7 +51,7 @@ namespace CFDeviceInfo
             while(VarsForLoop.MoveNext())
             {
               IDevice lDevice = VarsForLoop.Current as IDevice;
-              if(Borland.Delphi.Units.System.CompareStrings(((INode)lDevice).Name,
+              if(Borland.Delphi.Units.System.CompareStrings(lDevice.Name,
                 aDeviceName) == 0)
               {
                 // Transports and Startups come from the data store and are later passed to the

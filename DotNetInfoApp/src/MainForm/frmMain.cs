@@ -21,15 +21,15 @@ namespace MainForm
 			this.Button1 = new Button();
 			this.TextBox1 = new TextBox();
 			ControlHelper.SuspendLayout(this);
-			((Control)this.Button1).Location = new Point(4, 4);
+			this.Button1.Location = new Point(4, 4);
 			ControlHelper.set_Name(Button1, "Button1");
 			ControlHelper.set_TabIndex(Button1, 0);
 			this.Button1.Text = "&Show info";
 			this.Button1.Click += new EventHandler(this.Button1_Click);
-			((Control)this.TextBox1).Location = new Point(4, 32);
+			this.TextBox1.Location = new Point(4, 32);
 			this.TextBox1.Multiline = true;
 			ControlHelper.set_Name(TextBox1, "TextBox1");
-			((Control)this.TextBox1).Size = new Size(224, 260);
+			this.TextBox1.Size = new Size(224, 260);
 			ControlHelper.set_TabIndex(TextBox1, 1);
 			this.TextBox1.Text = "Click on the above button\r\nto show information about\r\nthe device and the .NET\r\n" +
 			"version you are running.";

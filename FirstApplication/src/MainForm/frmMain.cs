@@ -26,11 +26,11 @@ namespace MainForm
 			//
 			// Label1
 			//
-			((System.Windows.Forms.Control) this.Label1).Location = new System.Drawing.Point(8, 16);
+			this.Label1.Location = new System.Drawing.Point(8, 16);
 			this.Label1.Name = "Label1";
-			((System.Windows.Forms.Control) this.Label1).Size = new System.Drawing.Size(72, 23);
+			this.Label1.Size = new System.Drawing.Size(72, 23);
 			this.Label1.TabIndex = 0;
-			((System.Windows.Forms.Control) this.Label1).Text = "Item to add:";
+			this.Label1.Text = "Item to add:";
 			//
 			// cboxItems
 			//
@@ -38,24 +38,24 @@ namespace MainForm
 			this.cboxItems.Items.AddRange(new System.Object[16]
 				{
 					"Spooky","Gemma","Tushca","Monty","Happy","Mia","Anya","Pierre","Peter","Maggie","Stumpy","Pirate","King","Pixie","Squeak","Taffy"});
-			((System.Windows.Forms.Control) this.cboxItems).Location = new System.Drawing.Point(96, 16);
+			this.cboxItems.Location = new System.Drawing.Point(96, 16);
 			this.cboxItems.Name = "cboxItems";
-			((System.Windows.Forms.Control) this.cboxItems).Size = new System.Drawing.Size(121, 21);
+			this.cboxItems.Size = new System.Drawing.Size(121, 21);
 			this.cboxItems.TabIndex = 1;
 			//
 			// lbItems
 			//
-			((System.Windows.Forms.Control) this.lbItems).Location = new System.Drawing.Point(8, 88);
+			this.lbItems.Location = new System.Drawing.Point(8, 88);
 			this.lbItems.Name = "lbItems";
-			((System.Windows.Forms.Control) this.lbItems).Size = new System.Drawing.Size(208, 134);
+			this.lbItems.Size = new System.Drawing.Size(208, 134);
 			this.lbItems.TabIndex = 2;
 			//
 			// Button1
 			//
-			((System.Windows.Forms.Control) this.Button1).Location = new System.Drawing.Point(136, 48);
+			this.Button1.Location = new System.Drawing.Point(136, 48);
 			this.Button1.Name = "Button1";
 			this.Button1.TabIndex = 3;
-			((System.Windows.Forms.Control) this.Button1).Text = "Add";
+			this.Button1.Text = "Add";
 			this.Button1.Click += Button1_Click;
 			//
 			// frmMain

@@ -28,7 +28,7 @@ namespace boyzoid {
                         HTMLformat});
             // The result is left untyped because the return element carries no fixed schema type
             // here.
-            return ((object)(results[0]));
+            return results[0];
         }
         public System.IAsyncResult BegingetQuote(bool HTMLformat, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("getQuote", new object[] {
@@ -36,7 +36,7 @@ namespace boyzoid {
         }
         public object EndgetQuote(System.IAsyncResult asyncResult) {
             object[] results = this.EndInvoke(asyncResult);
-            return ((object)(results[0]));
+            return results[0];
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://comp", ResponseNamespace="http://comp")]
         [return: System.Xml.Serialization.SoapElementAttribute("getAllQuotesReturn")]

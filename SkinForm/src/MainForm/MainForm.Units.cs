@@ -73,7 +73,7 @@ namespace MainForm
 			//
 			// label1
 			//
-			label1.BackColor = System.Drawing.Color.FromArgb((int)(System.Byte.MaxValue), (int)(System.Byte.MaxValue), (int)((System.Byte)192));
+			label1.BackColor = System.Drawing.Color.FromArgb(System.Byte.MaxValue, System.Byte.MaxValue, 192);
 			
 			label1.Font = new System.Drawing.Font("Tahoma", 10f, System.Drawing.FontStyle.Bold);
 			label1.Name = "label1";
@@ -100,7 +100,7 @@ namespace MainForm
 			//
 			// label2
 			//
-			label2.BackColor = System.Drawing.Color.FromArgb((int)((System.Byte)192), (int)((System.Byte)192), (int)((System.Byte)255));
+			label2.BackColor = System.Drawing.Color.FromArgb(192, 192, 255);
 			
 			label2.Font = new System.Drawing.Font("Tahoma", 10f, System.Drawing.FontStyle.Bold);
 			label2.Name = "label2";
@@ -116,7 +116,7 @@ namespace MainForm
 			//
 			// label3
 			//
-			label3.BackColor = System.Drawing.Color.FromArgb((int)((System.Byte)128), (int)(System.Byte.MaxValue), (int)((System.Byte)192));
+			label3.BackColor = System.Drawing.Color.FromArgb(128, System.Byte.MaxValue, 192);
 			
 			label3.Font = new System.Drawing.Font("Tahoma", 10f, System.Drawing.FontStyle.Bold);
 			label3.Location = new System.Drawing.Point(0, 136);
@@ -132,7 +132,7 @@ namespace MainForm
 			//
 			// frmMain
 			//
-			BackColor = System.Drawing.Color.FromArgb((int)((System.Byte)192), (int)((System.Byte)255), (int)(System.Byte.MaxValue));
+			BackColor = System.Drawing.Color.FromArgb(192, 255, System.Byte.MaxValue);
 			
 			BackgroundImage = new System.Drawing.Bitmap(typeof(frmMain), "Header.BMP");
 			

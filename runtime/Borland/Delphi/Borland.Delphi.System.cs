@@ -267,7 +267,7 @@ public MethodMap(Type ClassType)
         // If two methods in one type share an ID, the one enumerated last replaces the earlier
         // entry.
         foreach (MessageMethodAttribute vatr in vmeth.GetCustomAttributes(typeof(MessageMethodAttribute), false)) 
-        FMethods[unchecked((int)vatr.ID)] = vmeth;
+        FMethods[vatr.ID] = vmeth;
       }
     }
   }

@@ -48,7 +48,7 @@ namespace Borland.Delphi
 		/// Returns null for an ID with no handler, because Hashtable yields null for a missing key.
 		/// </summary>
 		internal System.Reflection.MethodInfo GetItems(System.Int32 Index){
-			return (System.Reflection.MethodInfo) this.FMethods[(int) Index];}
+			return (System.Reflection.MethodInfo) this.FMethods[Index];}
 	
 	
 		/// <summary>Constructor TMsgMethodMapInfo</summary>

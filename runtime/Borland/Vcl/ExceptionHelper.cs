@@ -108,7 +108,7 @@ namespace Borland.Vcl
 			}
 			else
 			{
-				Result = Convert.ToInt32(propertyInfo.GetValue(Self, (object[])null));
+				Result = Convert.ToInt32(propertyInfo.GetValue(Self, null));
 			}
 			return Result;
 		}

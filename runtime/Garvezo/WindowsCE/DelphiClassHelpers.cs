@@ -56,7 +56,7 @@ namespace Borland.Delphi
 				AnsiChar result = default(AnsiChar);
 				// The indexer is 1-based, so At=1 reads Data[0]. At=0 or At greater than the
 				// length throws IndexOutOfRangeException.
-				result = (AnsiChar)(byte)Data[At - 1];
+				result = (AnsiChar)Data[At - 1];
 				return result;
 			}
 			set

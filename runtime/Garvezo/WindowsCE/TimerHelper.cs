@@ -24,7 +24,7 @@ namespace Garvezo.WindowsCE
 			// not be null.
 			if (Self is System.ComponentModel.IComponent)
 			{
-				container.Add((System.ComponentModel.IComponent)Self);
+				container.Add(Self);
 			}
 			System.Windows.Forms.Timer Result = Self;
 			return Result;

@@ -22,8 +22,8 @@ namespace Quavorix.WindowsCE
         [TMethod(TMethodKind.Static)]
         public static void HookTextBoxBase(InputPanel Self, TextBoxBase TextBoxBase)
         {
-            ((Control)TextBoxBase).GotFocus += ((InputPanelHelperEx)Borland.Delphi.Units.System.CreateClassHelper(Self, typeof(InputPanelHelperEx))).OnTextBoxGotFocus;
-            ((Control)TextBoxBase).LostFocus += ((InputPanelHelperEx)Borland.Delphi.Units.System.CreateClassHelper(Self, typeof(InputPanelHelperEx))).OnTextBoxLostFocus;
+            TextBoxBase.GotFocus += ((InputPanelHelperEx)Borland.Delphi.Units.System.CreateClassHelper(Self, typeof(InputPanelHelperEx))).OnTextBoxGotFocus;
+            TextBoxBase.LostFocus += ((InputPanelHelperEx)Borland.Delphi.Units.System.CreateClassHelper(Self, typeof(InputPanelHelperEx))).OnTextBoxLostFocus;
         }
 
         [TMethod(TMethodKind.Static)]

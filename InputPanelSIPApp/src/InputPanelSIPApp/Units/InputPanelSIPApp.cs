@@ -17,7 +17,7 @@ namespace InputPanelSIPApp.Units
         public static void InputPanelSIPApp_main()
         {
             // Blocks until the main window closes, which ends the application.
-            global::System.Windows.Forms.Application.Run((global::System.Windows.Forms.Form) new global::MainFormUnit.frmMain());
+            global::System.Windows.Forms.Application.Run(new global::MainFormUnit.frmMain());
         }
     }
 }

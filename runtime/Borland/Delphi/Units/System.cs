@@ -39,7 +39,7 @@ namespace Borland.Delphi.Units
 			Assembly LAssembly;
 			Hashtable LTable;
 			ResourceManager LResourceManager;
-			if ((object)ResourceManagers == null)
+			if (ResourceManagers == null)
 			{
 				// The locale override runs just before the cache is first created; a
 				// SecurityException from it is swallowed so loading still goes on.

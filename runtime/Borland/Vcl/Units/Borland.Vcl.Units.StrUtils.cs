@@ -45,7 +45,7 @@ public sealed class StrUtils
     {
         int Result = 0;
         if (AChar >= 65 && AChar <= 122)
-            Result = (sbyte)(CSoundexTable[AChar - 65]);
+            Result = CSoundexTable[AChar - 65];
 
         return Result;
     }
@@ -58,7 +58,7 @@ public sealed class StrUtils
         {
             // The first letter is kept upper-cased instead of coded; its code only seeds the
             // duplicate check.
-            Result = Borland.Delphi.Units.System.Chr(Borland.Delphi.Units.System.UpCase((char)(AText[0])));
+            Result = Borland.Delphi.Units.System.Chr(Borland.Delphi.Units.System.UpCase(AText[0]));
             LLastCode = SoundexCode(AText[0]);
             int LStart = 2;
             LEnd = AText != null ? AText.Length : 0;

@@ -504,7 +504,7 @@ public sealed class SysUtils
                         continue;
 
                     case '\\':
-                        if (((int)I) < EndLength)
+                        if (I < EndLength)
                         {
                             // An escaped character is written as a quoted literal, for example \h
                             // becomes 'h'.
@@ -720,7 +720,7 @@ public sealed class SysUtils
         _OSVERSIONINFO VersionInfo = default;
         // The size field must be set before GetVersionEx. The globals keep their previous values
         // if the call returns 0.
-        VersionInfo.dwOSVersionInfoSize = (uint)(System.Runtime.InteropServices.Marshal.SizeOf(((object)VersionInfo).GetType()));
+        VersionInfo.dwOSVersionInfoSize = (uint)(System.Runtime.InteropServices.Marshal.SizeOf(VersionInfo.GetType()));
         if (Windows.GetVersionEx(ref VersionInfo) != 0)
         {
             Win32Platform = (int)(VersionInfo.dwPlatformId);

@@ -76,8 +76,8 @@ namespace Quavorix.WindowsCE
 			if (items == null) throw new System.ArgumentNullException("items");
 			uint i;
 			object item;
-			object[] TmpAryINN = (object[])items;
-			for (i = 0; i < (TmpAryINN != null ? TmpAryINN.Length : 0); ++i) { item = (object) TmpAryINN[i] ;
+			object[] TmpAryINN = items;
+			for (i = 0; i < (TmpAryINN != null ? TmpAryINN.Length : 0); ++i) { item = TmpAryINN[i] ;
 				Self.Add(item);
 			}
 			TmpAryINN = null;
